@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
@@ -77,6 +78,122 @@ namespace MilaNor
             treeViewParameters.Nodes[0].Nodes[2].Nodes.Add("Positioning Near");
             treeViewParameters.Nodes[0].Nodes[2].Nodes.Add("Prohibit Pulse");
             treeViewParameters.ExpandAll();
+        }
+
+        /// <summary>
+        /// Builds the internal speed mode tree, with the node texts the handler checks for it.
+        /// </summary>
+        private void TreeViewSpeedInternal()
+        {
+            treeViewParameters.Nodes.Clear();
+            treeViewParameters.Nodes.Add("Speed Internal Control");
+            treeViewParameters.Nodes[0].Nodes.Add("Control Mode Selection");
+            treeViewParameters.Nodes[0].Nodes.Add("The Basic Parameters");
+            treeViewParameters.Nodes[0].Nodes[1].Nodes.Add("Internal Speed");
+            treeViewParameters.Nodes[0].Nodes[1].Nodes.Add("Input Signal");
+            treeViewParameters.Nodes[0].Nodes[1].Nodes.Add("Servo ON Signal /S-ON");
+            treeViewParameters.Nodes[0].Nodes.Add("Other Available Parameters");
+            treeViewParameters.Nodes[0].Nodes[2].Nodes.Add("Proportion Action");
+            treeViewParameters.Nodes[0].Nodes[2].Nodes.Add("Zero Clamp");
+            treeViewParameters.Nodes[0].Nodes[2].Nodes.Add("Speed Coincidence Checking");
+            treeViewParameters.Nodes[0].Nodes[2].Nodes.Add("Torque Limit");
+            treeViewParameters.Nodes[0].Nodes[2].Nodes.Add("Soft Start");
+            treeViewParameters.Nodes[0].Nodes[2].Nodes.Add("Filter");
+            treeViewParameters.ExpandAll();
+        }
+
+        /// <summary>
+        /// Builds the pulse speed mode tree, with the node texts the handler checks for it.
+        /// </summary>
+        private void TreeViewSpeedPulse()
+        {
+            treeViewParameters.Nodes.Clear();
+            treeViewParameters.Nodes.Add("Speed Pulse Control");
+            treeViewParameters.Nodes[0].Nodes.Add("Control Mode Selection");
+            treeViewParameters.Nodes[0].Nodes.Add("The Basic Parameters");
+            treeViewParameters.Nodes[0].Nodes[1].Nodes.Add("Pulse Frequency Command");
+            treeViewParameters.Nodes[0].Nodes[1].Nodes.Add("Command Pulse Frequency at Rated Speed");
+            treeViewParameters.Nodes[0].Nodes[1].Nodes.Add("Speed Command Pulse Filter Time");
+            treeViewParameters.Nodes[0].Nodes[1].Nodes.Add("Servo ON Signal /S-ON");
+            treeViewParameters.Nodes[0].Nodes.Add("Other Available Parameters");
+            treeViewParameters.Nodes[0].Nodes[2].Nodes.Add("Proportion Action");
+            treeViewParameters.Nodes[0].Nodes[2].Nodes.Add("Zero Clamp");
+            treeViewParameters.Nodes[0].Nodes[2].Nodes.Add("Speed Coincidence Checking");
+            treeViewParameters.Nodes[0].Nodes[2].Nodes.Add("Torque Limit");
+            treeViewParameters.Nodes[0].Nodes[2].Nodes.Add("Filter");
+            treeViewParameters.ExpandAll();
+        }
+
+        /// <summary>
+        /// Builds the analog torque mode tree, with the node texts the handler checks for it.
+        /// </summary>
+        private void TreeViewTorqueAnalog()
+        {
+            treeViewParameters.Nodes.Clear();
+            treeViewParameters.Nodes.Add("Torque Analog Voltage Control");
+            treeViewParameters.Nodes[0].Nodes.Add("Control Mode Selection");
+            treeViewParameters.Nodes[0].Nodes.Add("The Basic Parameters");
+            treeViewParameters.Nodes[0].Nodes[1].Nodes.Add("The Analog Value of Rated Torque");
+            treeViewParameters.Nodes[0].Nodes[1].Nodes.Add("Servo ON Signal /S-ON");
+            treeViewParameters.Nodes[0].Nodes.Add("Other Available Parameters");
+            treeViewParameters.Nodes[0].Nodes[2].Nodes.Add("Zero Drift Adjustment");
+            treeViewParameters.Nodes[0].Nodes[2].Nodes.Add("Filter");
+            treeViewParameters.Nodes[0].Nodes[2].Nodes.Add("Speed Limit");
+            treeViewParameters.Nodes[0].Nodes[2].Nodes.Add("Dead Area");
+            treeViewParameters.Nodes[0].Nodes[2].Nodes.Add("Direction Selection /SPD-D");
+            treeViewParameters.ExpandAll();
+        }
+
+        /// <summary>
+        /// Builds the internal torque mode tree, with the node texts the handler checks for it.
+        /// </summary>
+        private void TreeViewTorqueInternal()
+        {
+            treeViewParameters.Nodes.Clear();
+            treeViewParameters.Nodes.Add("Torque Internal Control");
+            treeViewParameters.Nodes[0].Nodes.Add("Control Mode Selection");
+            treeViewParameters.Nodes[0].Nodes.Add("The Basic Parameters");
+            treeViewParameters.Nodes[0].Nodes[1].Nodes.Add("Internal Torque Command");
+            treeViewParameters.Nodes[0].Nodes[1].Nodes.Add("Servo ON Signal /S-ON");
+            treeViewParameters.Nodes[0].Nodes.Add("Other Available Parameters");
+            treeViewParameters.Nodes[0].Nodes[2].Nodes.Add("Filter");
+            treeViewParameters.Nodes[0].Nodes[2].Nodes.Add("Speed Limit");
+            treeViewParameters.Nodes[0].Nodes[2].Nodes.Add("Direction Selection /SPD-D");
+            treeViewParameters.ExpandAll();
+        }
+
+        /// <summary>
+        /// Builds the tree of the mode picked in comboBoxModeGroup; the items are in this order.
+        /// </summary>
+        private void comboBoxModeGroup_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            switch (comboBoxModeGroup.SelectedIndex)
+            {
+                case 0:
+                    TreeViewOverview();
+                    break;
+                case 1:
+                    TreeViewPositionPulse();
+                    break;
+                case 2:
+                    TreeViewPositionInternal();
+                    break;
+                case 3:
+                    TreeViewSpeedAnalog();
+                    break;
+                case 4:
+                    TreeViewSpeedInternal();
+                    break;
+                case 5:
+                    TreeViewSpeedPulse();
+                    break;
+                case 6:
+                    TreeViewTorqueAnalog();
+                    break;
+                case 7:
+                    TreeViewTorqueInternal();
+                    break;
+            }
         }
 
         /// <summary>
@@ -220,9 +337,6 @@ namespace MilaNor
                 TableModeSingleSelection("P3-10");
             if (treeViewParameters.Nodes[0].Text.ToString() == "Speed Analog Voltage Control" && treeViewParameters.SelectedNode.Text.ToString() == "Direction Switching")
                 TableModeSingleSelection("P5-17");
-            // No TreeView builder in this file adds "Speed Internal Control", "Speed Pulse
-            // Control" or the torque mode roots. These checks only match if the tree is filled
-            // elsewhere with these exact texts.
             if (treeViewParameters.SelectedNode.Text.ToString() == "Speed Internal Control")
                 TableModeMultipleSelection(new List<string> { "P0-01", "P5-10", "P3-01", "P3-02", "P3-03", "P5-17", "P5-18", "P5-19", "P5-11", "P5-21", "P5-01", "P5-29", "P5-03", "P4-02", "P4-03", "P1-07", "P4-04", "P4-05", "P5-15", "P5-16", "P5-32", "P3-05", "P3-06", "P3-07", "P3-08" });
             if (treeViewParameters.Nodes[0].Text.ToString() == "Speed Internal Control" && treeViewParameters.SelectedNode.Text.ToString() == "The Basic Parameters")

@@ -318,7 +318,7 @@ namespace MilaNor
                 // Input assignments start at register 0x05 0x0a and outputs at 0x08 0x12. In each
                 // reply the value for row n sits at byte 4 plus 2n, so rows must stay in the order
                 // listed below.
-                byte[] inputStates = ReadMonitor(station, 0x03, 0x05, 0x0a, 0x00, 0x0f);
+                byte[] inputStates = ReadMonitor(station, 0x03, 0x05, 0x0a, 0x00, 0x10);
                 byte[] outputStates = ReadMonitor(station, 0x03, 0x08, 0x12, 0x00, 0x0b);
 
                 inputStateTable.Rows.Clear();
@@ -503,7 +503,7 @@ namespace MilaNor
         {
             try
             {
-                byte[] inputStates = ReadMonitor(station, 0x03, 0x05, 0x0a, 0x00, 0x0f);
+                byte[] inputStates = ReadMonitor(station, 0x03, 0x05, 0x0a, 0x00, 0x10);
                 byte[] outputStates = ReadMonitor(station, 0x03, 0x08, 0x12, 0x00, 0x0b);
 
                 RefreshMonitorTable();
