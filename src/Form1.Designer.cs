@@ -336,7 +336,7 @@ namespace MilaNor
             // tableLayoutPanel2
             // 
             this.tableLayoutPanel2.ColumnCount = 3;
-            this.tableLayoutPanel2.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 40F));
+            this.tableLayoutPanel2.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 48F));
             this.tableLayoutPanel2.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 25F));
             this.tableLayoutPanel2.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 75F));
             this.tableLayoutPanel2.Controls.Add(this.toolStrip1, 0, 0);
@@ -363,8 +363,7 @@ namespace MilaNor
             // 
             this.toolStripButtonOpen.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
             this.toolStripButtonOpen.Name = "toolStripButtonOpen";
-            this.toolStripButtonOpen.Text = "Open Template";
-            this.toolStripButtonOpen.TextDirection = System.Windows.Forms.ToolStripTextDirection.Vertical270;
+            this.toolStripButtonOpen.Text = "Open";
             this.toolStripButtonOpen.ToolTipText = "Write a template file to the driver";
             this.toolStripButtonOpen.Click += new System.EventHandler(this.toolStripButtonOpen_Click);
             // 
@@ -372,8 +371,7 @@ namespace MilaNor
             // 
             this.toolStripButtonSave.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
             this.toolStripButtonSave.Name = "toolStripButtonSave";
-            this.toolStripButtonSave.Text = "Save Template";
-            this.toolStripButtonSave.TextDirection = System.Windows.Forms.ToolStripTextDirection.Vertical270;
+            this.toolStripButtonSave.Text = "Save";
             this.toolStripButtonSave.ToolTipText = "Save the driver's parameters to a template file";
             this.toolStripButtonSave.Click += new System.EventHandler(this.toolStripButtonSave_Click);
             // 
@@ -543,6 +541,7 @@ namespace MilaNor
             this.table.Dock = System.Windows.Forms.DockStyle.Fill;
             this.table.Name = "table";
             this.table.RowHeadersVisible = false;
+            this.table.RowTemplate.Height = 28;
             this.table.TabIndex = 1;
             // 
             // serialNumber
