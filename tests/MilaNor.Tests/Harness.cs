@@ -30,6 +30,8 @@ namespace MilaNor.Tests
             for (int i = 0; i < 100 && !File.Exists(Port); i++)
                 Thread.Sleep(50);
             Assert.True(File.Exists(Port), "the stand-in's line did not come up");
+            // The line is up before python has started the stand-in behind it.
+            Thread.Sleep(500);
         }
 
         /// <summary>Writes a register file for this test and returns its path.</summary>
