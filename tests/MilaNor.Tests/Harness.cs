@@ -75,7 +75,7 @@ namespace MilaNor.Tests
             {
                 foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
                 {
-                    object owner = Field(form, "owner");
+                    object owner = Field(form, "owner") as CommonDialog;
                     string message = Field(form, "msgbox_text") as string;
                     seen.Add((owner ?? form).GetType().Name + ": " + form.Text + ": " + message);
                     if (owner is FileDialog && files.Count > 0)
