@@ -31,9 +31,10 @@ namespace MilaNor.Tests
             return form.table.Rows.Cast<DataGridViewRow>().Select(row => row.Cells[0].Value.ToString()).ToArray();
         }
 
-        private static TreeNode Node(TreeView tree, string text)
+        /// <summary>The root, its topics and their subtopics, as the builders lay them out.</summary>
+        private static IEnumerable<TreeNode> Nodes(TreeView tree)
         {
-            return tree.Nodes[0].Nodes.Cast<TreeNode>().SelectMany(node => new[] { node }.Concat(node.Nodes.Cast<TreeNode>())).First(node => node.Text == text);
+            return new[] { tree.Nodes[0] }.Concat(tree.Nodes[0].Nodes.Cast<TreeNode>().SelectMany(node => new[] { node }.Concat(node.Nodes.Cast<TreeNode>())));
         }
 
         [Fact]
@@ -45,11 +46,11 @@ namespace MilaNor.Tests
                 var tree = App.Get<TreeView>(form, "treeViewParameters");
                 modes.SelectedIndex = 1;
                 Assert.Equal("Position External Pulse", tree.Nodes[0].Text);
-                tree.SelectedNode = Node(tree, "Electronic Gear Ratio");
+                tree.SelectedNode = Nodes(tree).First(node => node.Text == "Electronic Gear Ratio");
                 Assert.Equal(new[] { "P2-02", "P2-03" }, Codes(form));
 
                 modes.SelectedIndex = 6;
-                tree.SelectedNode = Node(tree, "Speed Limit");
+                tree.SelectedNode = Nodes(tree).First(node => node.Text == "Speed Limit");
                 Assert.Equal(new[] { "P0-08", "P3-09", "P4-07", "P5-33" }, Codes(form));
             }
         }
@@ -66,7 +67,7 @@ namespace MilaNor.Tests
                 {
                     modes.SelectedIndex = mode;
                     Assert.Equal(modes.Items[mode], tree.Nodes[0].Text);
-                    foreach (TreeNode node in new[] { tree.Nodes[0] }.Concat(tree.Nodes[0].Nodes.Cast<TreeNode>()).SelectMany(node => new[] { node }.Concat(node.Nodes.Cast<TreeNode>())).Distinct())
+                    foreach (TreeNode node in Nodes(tree))
                     {
                         form.table.Rows.Clear();
                         tree.SelectedNode = null;
