@@ -134,6 +134,8 @@ namespace MilaNor
                     }
                     else
                     {
+                        // The port is closed again, so the next Connect probes the drive again.
+                        parent.serialPort.Close();
                         MessageBox.Show(this, "Connection with servo driver has not been established.", "Error",
                             MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     }
@@ -152,6 +154,7 @@ namespace MilaNor
             {
                 // Every failure in this block, including failed reads after the port opened, shows
                 // this same message.
+                this.Cursor = Cursors.Default;
                 MessageBox.Show(this, "An error occurred while attempting to open the port.", "Error",
                     MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
@@ -162,8 +165,9 @@ namespace MilaNor
             // The probe frame is fixed and always addresses slave 0x01, whatever parent.station
             // holds.
             byte[] received = CheckConnection(0x01, 0x11, 0xC0, 0x2C);
-            // Any reply longer than 4 bytes counts as an answer; its content is not checked.
-            return (received.Length > 4) ? true : false;
+            // Any reply longer than 4 bytes counts as an answer; its content is not checked. A
+            // failed write or read gives null, which counts as no answer.
+            return (received != null && received.Length > 4) ? true : false;
         }
 
         private byte[] CheckConnection(byte slaveAdress, byte functionCode, byte adress, byte lRCCheck)

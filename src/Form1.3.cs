@@ -79,7 +79,7 @@ namespace MilaNor
                 }
                 // Parameters where its value is shifted 1 decimal place
                 else if (key == "U-03" || key == "U-04" || key == "U-06")
-                    loadedValues[key] = CombineBytesToInt(reply[0], reply[1]).ToString().Insert((CombineBytesToInt(reply[0], reply[1])).ToString().Length - 1, ".");
+                    loadedValues[key] = CombineBytesToInt(reply[0], reply[1]).ToString("D2").Insert((CombineBytesToInt(reply[0], reply[1])).ToString("D2").Length - 1, ".");
                 else if (key == "U-19" || key == "U-20")
                 {
                     int existingValue = CombineBytesToInt(reply[0], reply[1]);
@@ -129,7 +129,7 @@ namespace MilaNor
                             0x00, (byte)0x01));
                     loadedValues[key] = (CombineBytesToInt(reply2[0], reply2[1]) + 10000 * CombineBytesToInt(reply[0], reply[1])).ToString();
                 }
-                // Absolute location of encoder has an extra level of x65535
+                // Absolute location of encoder has an extra level of x65536
                 else if (key == "U-16")
                 {
                     bool isNegative = false;
@@ -140,10 +140,10 @@ namespace MilaNor
                     int registry1 = CombineBytesToInt(SingleReadReceived(ReadFromDriver(station, (byte)0x03, 0x07, 0x11, 0x00, (byte)0x01))[0], SingleReadReceived(ReadFromDriver(station, (byte)0x03, 0x07, 0x11, 0x00, (byte)0x01))[1]);
                     int registry2 = CombineBytesToInt(SingleReadReceived(ReadFromDriver(station, (byte)0x03, 0x07, 0x10, 0x00, (byte)0x01))[0], SingleReadReceived(ReadFromDriver(station, (byte)0x03, 0x07, 0x10, 0x00, (byte)0x01))[1]);
 
-                    // A high word above 32768 is taken as negative. The 65535 offset is one less
-                    // than 2^16, so the result is off by one from a two's-complement reading. For
-                    // example, 0xFFFF becomes 0, not -1. A high word of exactly 32768 is treated
-                    // as positive.
+                    // A high word above 32768 is taken as negative, in two's complement: the high
+                    // word less 65535 and the low word less 65536 give (high - 65536) * 65536 +
+                    // low. For example, 0xFFFF and 0xFFFF become 0 and -1, so the result is -1.
+                    // A high word of exactly 32768 is treated as positive.
                     if (registry1 > 32768)
                     {
                         registry1 -= 65535;
@@ -152,15 +152,15 @@ namespace MilaNor
                     else
                         isNegative = false;
 
-                    // The low word gets the same 65535 offset only when the high word was
-                    // negative. The final sum is registry1 * 65535 + registry2. For example, high
-                    // 1 and low 5 give 65540.
+                    // The low word gets its offset only when the high word was negative. The final
+                    // sum is registry1 * 65536 + registry2. For example, high 1 and low 5 give
+                    // 65541.
                     if (isNegative)
-                        registry2 -= 65535;
+                        registry2 -= 65536;
 
-                    // The multiplier is 65535, not 65536. A maintainer changing either offset must
-                    // change both, or negative and positive results stop lining up.
-                    loadedValues[key] = (registry1 * 65535 + registry2).ToString();
+                    // The two offsets differ by one on purpose: changing either alone breaks
+                    // negative results.
+                    loadedValues[key] = (registry1 * 65536 + registry2).ToString();
                 }
                 else
                     loadedValues[key] = CombineBytesToInt(reply[0], reply[1]).ToString();
@@ -220,7 +220,7 @@ namespace MilaNor
                 }
                 // Parameters where its value is shifted 1 decimal place
                 else if (key == "U-03" || key == "U-04" || key == "U-06")
-                    loadedValues[key] = CombineBytesToInt(reply[0], reply[1]).ToString().Insert((CombineBytesToInt(reply[0], reply[1])).ToString().Length - 1, ".");
+                    loadedValues[key] = CombineBytesToInt(reply[0], reply[1]).ToString("D2").Insert((CombineBytesToInt(reply[0], reply[1])).ToString("D2").Length - 1, ".");
                 else if (key == "U-19" || key == "U-20")
                 {
                     int existingValue = CombineBytesToInt(reply[0], reply[1]);
@@ -261,7 +261,7 @@ namespace MilaNor
                             0x00, (byte)0x01));
                     loadedValues[key] = (CombineBytesToInt(reply2[0], reply2[1]) + 10000 * CombineBytesToInt(reply[0], reply[1])).ToString();
                 }
-                // Absolute location of encoder has an extra level of x65535
+                // Absolute location of encoder has an extra level of x65536
                 else if (key == "U-16")
                 {
                     bool isNegative = false;
@@ -277,9 +277,9 @@ namespace MilaNor
                         isNegative = false;
 
                     if (isNegative)
-                        registry2 -= 65535;
+                        registry2 -= 65536;
 
-                    loadedValues[key] = (registry1 * 65535 + registry2).ToString();
+                    loadedValues[key] = (registry1 * 65536 + registry2).ToString();
                 }
                 else
                     loadedValues[key] = CombineBytesToInt(reply[0], reply[1]).ToString();
@@ -383,7 +383,7 @@ namespace MilaNor
                 // Parameters where its value is shifted 1 decimal place
                 else if (row.Cells[0].Value.ToString() == "U-03" || row.Cells[0].Value.ToString() == "U-04"
                     || row.Cells[0].Value.ToString() == "U-06")
-                    row.Cells[6].Value = CombineBytesToInt(reply[0], reply[1]).ToString().Insert((CombineBytesToInt(reply[0], reply[1])).ToString().Length - 1, ".");
+                    row.Cells[6].Value = CombineBytesToInt(reply[0], reply[1]).ToString("D2").Insert((CombineBytesToInt(reply[0], reply[1])).ToString("D2").Length - 1, ".");
                 else if (row.Cells[0].Value.ToString() == "U-19" || row.Cells[0].Value.ToString() == "U-20")
                 {
                     int existingValue = CombineBytesToInt(reply[0], reply[1]);
@@ -427,7 +427,7 @@ namespace MilaNor
                             0x00, (byte)0x01));
                     row.Cells[6].Value = CombineBytesToInt(reply2[0], reply2[1]) + 10000 * CombineBytesToInt(reply[0], reply[1]);
                 }
-                // Absolute location of encoder has an extra level of x65535
+                // Absolute location of encoder has an extra level of x65536
                 else if (row.Cells[0].Value.ToString() == "U-16")
                 {
                     bool isNegative = false;
@@ -443,9 +443,9 @@ namespace MilaNor
                         isNegative = false;
 
                     if (isNegative)
-                        registry2 -= 65535;
+                        registry2 -= 65536;
 
-                    row.Cells[6].Value = (registry1 * 65535 + registry2).ToString();
+                    row.Cells[6].Value = (registry1 * 65536 + registry2).ToString();
                 }
 
                 else

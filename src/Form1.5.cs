@@ -202,21 +202,31 @@ namespace MilaNor
                     return;
                 }
                 this.Cursor = Cursors.WaitCursor;
-                // Each template line is expected as "KEY: VALUE", as written by ReadAllParameters.
-                // The key is taken before the first ':' and the value after the first space. A
-                // line without a space makes Split(' ')[1] throw.
-                string[] lines = System.IO.File.ReadAllLines(@fileName);
-                foreach (string line in lines)
-                    writeBuffer[line.Split(':')[0]] = line.Split(' ')[1];
-
-                // Every entry in writeBuffer is sent with function 0x06, and this includes edits
-                // the user made but had not yet written. The buffer is then cleared, and the table
-                // is re-read so that loadedValues matches the driver.
-                foreach (string key in writeBuffer.Keys)
+                try
                 {
-                    byte[] modbusAddress = GetModbusAddress(key);
-                    byte[] returnValues = GetHexValues(key, writeBuffer[key]);
-                    ReadFromDriver(station, 0x06, modbusAddress[0], modbusAddress[1], returnValues[0], returnValues[1]);
+                    // Each template line is expected as "KEY: VALUE", as written by
+                    // ReadAllParameters. The key is taken before the first ':' and the value after
+                    // the first space. A line without a space, a value that is not a number or an
+                    // unreadable file is reported below and ends the load.
+                    string[] lines = System.IO.File.ReadAllLines(@fileName);
+                    foreach (string line in lines)
+                        writeBuffer[line.Split(':')[0]] = line.Split(' ')[1];
+
+                    // Every entry in writeBuffer is sent with function 0x06, and this includes
+                    // edits the user made but had not yet written. The buffer is then cleared, and
+                    // the table is re-read so that loadedValues matches the driver.
+                    foreach (string key in writeBuffer.Keys)
+                    {
+                        byte[] modbusAddress = GetModbusAddress(key);
+                        byte[] returnValues = GetHexValues(key, writeBuffer[key]);
+                        ReadFromDriver(station, 0x06, modbusAddress[0], modbusAddress[1], returnValues[0], returnValues[1]);
+                    }
+                }
+                catch (Exception ex)
+                {
+                    this.Cursor = Cursors.Default;
+                    MessageBox.Show(this, ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
                 }
 
                 writeBuffer.Clear();
@@ -419,7 +429,7 @@ namespace MilaNor
                 }
             }
             else if (key == "U-03" || key == "U-04" || key == "U-06")
-                return CombineBytesToInt(u1, u2).ToString().Insert(CombineBytesToInt(u1, u2).ToString().Length - 1, ".");
+                return CombineBytesToInt(u1, u2).ToString("D2").Insert(CombineBytesToInt(u1, u2).ToString("D2").Length - 1, ".");
             else if (key == "U-19" || key == "U-20")
             {
                 int returnedInt = CombineBytesToInt(u1, u2);
@@ -445,10 +455,10 @@ namespace MilaNor
             int megaValue = CombineBytesToInt(u3, u4);
             int microValue = CombineBytesToInt(u1, u2);
             // The two high bytes form the upper 16-bit word. A word above 32768 is treated as
-            // negative by subtracting 65535, and the lower word is then shifted the same way. For
-            // example, an upper word of 65535 with a lower word of 65534 gives 0 and -1, so the
-            // result is -1. For non-negative input, an upper word of 1 with a lower word of 10
-            // gives 65545.
+            // negative, in two's complement: the upper word less 65535 and the lower word less
+            // 65536 give (upper - 65536) * 65536 + lower. For example, an upper word of 65535
+            // with a lower word of 65535 gives 0 and -1, so the result is -1. For non-negative
+            // input, an upper word of 1 with a lower word of 10 gives 65546.
             if (megaValue > 32768)
             {
                 megaValue -= 65535;
@@ -457,9 +467,8 @@ namespace MilaNor
             else
                 arrow = false;
             if (arrow)
-                microValue -= 65535;
-            // The upper word is weighted by 65535 here, not by 65536.
-            return ((megaValue * 65535) + microValue).ToString();
+                microValue -= 65536;
+            return ((megaValue * 65536) + microValue).ToString();
         }
 
         private void InitializeMonitorTable()
@@ -496,11 +505,13 @@ namespace MilaNor
         }
 
         /// <summary>
-        /// This runs on every timer tick. Each failed read shows a message box, so a lost
-        /// connection keeps raising dialogs until the timer is stopped.
+        /// This runs on every timer tick. The timer is stopped while the tick reads and started
+        /// again only when the tick succeeds, so a lost connection shows its error messages once
+        /// and polling stops until the monitor page is opened again.
         /// </summary>
         private void timerMonitor_Tick(object sender, EventArgs e)
         {
+            timerMonitor.Enabled = false;
             try
             {
                 byte[] inputStates = ReadMonitor(station, 0x03, 0x05, 0x0a, 0x00, 0x10);
@@ -529,6 +540,7 @@ namespace MilaNor
                     else
                         row.DefaultCellStyle.BackColor = Color.White;
                 }
+                timerMonitor.Enabled = true;
             }
             catch (Exception)
             {

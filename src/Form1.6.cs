@@ -138,10 +138,14 @@ namespace MilaNor
         {
             // Each status flag comes from byte 1 of a separate one-register read. The checks below
             // run in a fixed order: ready and not running, then running, then alarm. An alarm is
-            // only reported when the drive is neither ready nor running.
+            // only reported when the drive is neither ready nor running. The timer is stopped
+            // while the reads run and started again only when they succeed, so a lost connection
+            // shows its error once and polling stops until the next Connect.
+            timerStatus.Enabled = false;
             ready = Convert.ToBoolean((SingleReadReceived(ReadMonitor(station, 0x03, 0x08, 0x15, 0, 1)))[1]);
             run = Convert.ToBoolean((SingleReadReceived(ReadMonitor(station, 0x03, 0x08, 0x00, 0, 1)))[1]);
             alarm = Convert.ToBoolean((SingleReadReceived(ReadMonitor(station, 0x03, 0x08, 0x1B, 0, 1)))[1]);
+            timerStatus.Enabled = true;
             if(ready && !run)
             {
                 servoState = "Servo ready (bb state)";

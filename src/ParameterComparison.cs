@@ -10,6 +10,7 @@ namespace MilaNor
         Form1 parent;
         /// <summary>
         /// 0 means driver values, 1 means defaults and 2 means file, as mapped by ReturnChoice.
+        /// -1 means that the source chosen last has no data, and Compare asks to choose again.
         /// Both fields start at 0.
         /// </summary>
         public int selectionOriginal;
@@ -42,11 +43,13 @@ namespace MilaNor
             switch (comboBoxOriginal.SelectedItem.ToString())
             {
                 case "Driver Value":
-                    // Driver values are accepted only while the serial port is open.
+                    // Driver values are accepted only while the serial port is open. They are read
+                    // when Compare is clicked, which itself needs the port open, so the selection
+                    // follows the box either way.
+                    selectionOriginal = 0;
                     if(parent.serialPort.IsOpen)
                     {
                         labelOriginal.Text = "Data from driver have been chosen for comparision.";
-                        selectionOriginal = 0;
                     }
                     else
                     {
@@ -58,6 +61,7 @@ namespace MilaNor
                     if (!parent.serialPort.IsOpen)
                     {
                         labelOriginal.Text = "The selected object has no data, please choose again!";
+                        selectionOriginal = -1;
                     }
                     else
                     {
@@ -80,10 +84,18 @@ namespace MilaNor
                     break;
                 case "File":
                     // The file dialog opens every time "File" is picked in either box, and both
-                    // sides then read the one fileBuffer.
-                    WriteToBufferFromFile();
-                    labelOriginal.Text = "Data from file have been chosen for comparison.";
-                    selectionOriginal = 2;
+                    // sides then read the one fileBuffer. A cancelled dialog or a file that cannot
+                    // be read leaves this side without data.
+                    if (WriteToBufferFromFile())
+                    {
+                        labelOriginal.Text = "Data from file have been chosen for comparison.";
+                        selectionOriginal = 2;
+                    }
+                    else
+                    {
+                        labelOriginal.Text = "The selected object has no data, please choose again!";
+                        selectionOriginal = -1;
+                    }
                     break;
                 default:
                     break;
@@ -101,10 +113,10 @@ namespace MilaNor
             switch (comboBoxComparative.SelectedItem.ToString())
             {
                 case "Driver Value":
+                    selectionComparative = 0;
                     if (parent.serialPort.IsOpen)
                     {
                         labelComparative.Text = "Data from driver have been chosen for comparision.";
-                        selectionComparative = 0;
                     }
                     else
                     {
@@ -115,6 +127,7 @@ namespace MilaNor
                     if (!parent.serialPort.IsOpen)
                     {
                         labelComparative.Text = "The selected object has no data, please choose again!";
+                        selectionComparative = -1;
                     }
                     else
                     {
@@ -130,9 +143,16 @@ namespace MilaNor
                     }
                     break;
                 case "File":
-                    WriteToBufferFromFile();
-                    selectionComparative = 2;
-                    labelComparative.Text = "Data from file have been chosen for comparison.";
+                    if (WriteToBufferFromFile())
+                    {
+                        selectionComparative = 2;
+                        labelComparative.Text = "Data from file have been chosen for comparison.";
+                    }
+                    else
+                    {
+                        labelComparative.Text = "The selected object has no data, please choose again!";
+                        selectionComparative = -1;
+                    }
                     break;
                 default:
                     break;
@@ -147,8 +167,9 @@ namespace MilaNor
         private void buttonCompare_Click(object sender, EventArgs e)
         {
             // This check comes before any SelectedItem access, because SelectedItem is null while
-            // nothing is chosen.
-            if (comboBoxOriginal.SelectedIndex == -1 || comboBoxComparative.SelectedIndex == -1)
+            // nothing is chosen. A side whose chosen source has no data counts as not chosen.
+            if (comboBoxOriginal.SelectedIndex == -1 || comboBoxComparative.SelectedIndex == -1
+                || selectionOriginal == -1 || selectionComparative == -1)
             {
                 MessageBox.Show(this, "Please choose both original and comparative data.", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
@@ -486,9 +507,9 @@ namespace MilaNor
         }
         /// <summary>
         /// Fills fileBuffer from a template file chosen by the user, with one key and value per
-        /// line.
+        /// line. Returns false when the dialog is cancelled or the file cannot be read.
         /// </summary>
-        private void WriteToBufferFromFile()
+        private bool WriteToBufferFromFile()
         {
             try
             {
@@ -511,20 +532,21 @@ namespace MilaNor
                     else
                     {
                         // A cancelled dialog leaves fileBuffer as it was.
-                        return;
+                        return false;
                     }
                 }
                 catch (Exception ex)
                 {
                     MessageBox.Show(this, ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    return;
+                    return false;
                 }
                 // The wait cursor is set only once a path is known. Both the normal end and the
                 // outer catch reset it.
                 this.Cursor = Cursors.WaitCursor;
 
-                //Reading the file
+                //Reading the file; keys of an earlier file do not stay.
                 string[] lines = File.ReadAllLines(path);
+                fileBuffer.Clear();
 
                 foreach (string l in lines)
                 {
@@ -537,11 +559,13 @@ namespace MilaNor
                 }
 
                 this.Cursor = Cursors.Default;
+                return true;
             }
             catch (Exception)
             {
                 this.Cursor = Cursors.Default;
                 MessageBox.Show(this, "An error occurred while reading the data from file.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return false;
             }
         }
 

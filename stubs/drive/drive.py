@@ -4,14 +4,17 @@
 It answers Modbus RTU frames for station 1 on stdin/stdout; socat joins it to a pseudo-terminal
 that the program opens as its serial port:
     socat pty,raw,echo=0,link=/dev/ttyUSB0 EXEC:"python3 stubs/drive/drive.py stubs/drive/registers.txt"
-Usage: drive.py REGISTER_FILE [REGISTER_FILE ...]
+Usage: drive.py [--baud=N] REGISTER_FILE [REGISTER_FILE ...]
 Each file holds address=value lines (numbers in Python notation, '#' starts a comment); a later
 file overrides an earlier one. Registers that no file sets read as 0.
+--baud=N sends each reply at the pace of a line at N baud (11 bits a character), as a real line
+does; without it a reply arrives at once.
 Functions: 0x11 (report slave id, the program's connection probe), 0x03 (read registers),
 0x06 (write one register, echoed). Writing 1 to the alarm reset register clears the alarm.
 """
 import os
 import sys
+import time
 
 STATION = 1
 ALARM_RESET, READY, ALARM_FLAG = 0x0804, 0x0815, 0x081B
@@ -57,7 +60,8 @@ def answer(registers, frame):
 
 
 def main():
-    registers = load(sys.argv[1:])
+    registers = load([arg for arg in sys.argv[1:] if not arg.startswith('--baud=')])
+    baud = next((int(arg[len('--baud='):]) for arg in sys.argv[1:] if arg.startswith('--baud=')), 0)
     buffer = b''
     while True:
         chunk = os.read(0, 256)
@@ -74,7 +78,13 @@ def main():
                 continue
             buffer = buffer[size:]
             reply = answer(registers, frame)
-            os.write(1, reply + crc(reply))
+            reply += crc(reply)
+            if baud:
+                for byte in reply:
+                    time.sleep(11 / baud)
+                    os.write(1, bytes([byte]))
+            else:
+                os.write(1, reply)
 
 
 if __name__ == '__main__':

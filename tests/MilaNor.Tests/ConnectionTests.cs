@@ -48,6 +48,22 @@ namespace MilaNor.Tests
         }
 
         [Fact]
+        public void ConnectToADriveThatDoesNotAnswerTheProbeInTimeLeavesThePortClosed()
+        {
+            // At 1200 baud the probe's reply takes longer than the 20 ms the probe waits.
+            using (var drive = new Drive("--baud=1200"))
+            using (Form1 form = App.Open())
+            {
+                Properties.Settings.Default.Port = drive.Port;
+                var communication = new Communication(form);
+                communication.Show();
+                List<string> seen = Dialogs.Run(() => App.Call(communication, "buttonConnect_Click"));
+                Assert.Equal("MessageBoxForm: Error: Connection with servo driver has not been established.", seen.Single());
+                Assert.False(form.serialPort.IsOpen);   // so the next Connect probes again
+            }
+        }
+
+        [Fact]
         public void SerialPortSettingsSavesWhatIsPicked()
         {
             using (Form1 form = App.Open())
@@ -71,10 +87,11 @@ namespace MilaNor.Tests
         [Fact]
         public void RefreshDecodesEachKindOfValueFromTheDrive()
         {
-            using (var drive = new Drive(Drive.Registers("0x0301=0xEC78", "0x025E=0x0A1F", "0x0700=0xFFFF", "0x0712=7")))
+            using (var drive = new Drive(Drive.Registers("0x0301=0xEC78", "0x025E=0x0A1F", "0x0700=0xFFFF", "0x0712=7", "0x0710=0xEE90", "0x0711=0xFFFE")))
             using (Form1 form = App.Open())
             {
                 App.Connect(form, drive);
+                Assert.Equal("-70000", App.Row(form.table, "U-16").Cells[6].Value);   // as loaded at Connect
                 form.RefreshCurrent();
                 var shown = form.table.Rows.Cast<DataGridViewRow>().ToDictionary(row => row.Cells[0].Value.ToString(), row => row.Cells[6].Value.ToString());
                 Assert.Equal("-5000", shown["P3-01"]);   // signed
@@ -84,7 +101,7 @@ namespace MilaNor.Tests
                 Assert.Equal("123.4", shown["U-03"]);    // one decimal
                 Assert.Equal("0.7", shown["U-18"]);      // one decimal with a leading zero
                 Assert.Equal("-2.00", shown["U-19"]);    // signed, two decimals
-                Assert.Equal("65540", shown["U-16"]);    // two registers
+                Assert.Equal("-70000", shown["U-16"]);   // two registers, two's complement
                 Assert.Equal("-5000", form.loadedValues["P3-01"]);
                 Assert.Equal(Color.LightGray, App.Row(form.table, "U-16").DefaultCellStyle.BackColor);
             }
@@ -153,6 +170,7 @@ namespace MilaNor.Tests
         public void SaveTemplateWritesThePParametersAndOpenTemplateWritesAFileToTheDrive()
         {
             string template = Path.Combine(Path.GetTempPath(), "milanor-template.sdt");
+            File.Delete(template);   // left by a run that failed, it would make the dialog ask to overwrite
             using (var drive = new Drive())
             using (Form1 form = App.Open())
             {
@@ -170,6 +188,12 @@ namespace MilaNor.Tests
                 Assert.Equal(0x1F, App.Register(form, 0x025E));
                 Assert.Equal(3, App.Register(form, 0x050A));
                 Assert.Equal("333", App.Row(form.table, "P1-00").Cells[6].Value);
+
+                File.WriteAllLines(template, new[] { "P1-00:444" });
+                seen = Dialogs.Run(() => App.Call(form, "toolStripButtonOpen_Click"), template);
+                Assert.StartsWith("MessageBoxForm: Error: ", seen.Last());
+                Assert.Equal(Cursors.Default, form.Cursor);
+                Assert.Equal(333, App.Register(form, 0x0100));
             }
             File.Delete(template);
         }
@@ -179,6 +203,7 @@ namespace MilaNor.Tests
         {
             string template = Path.Combine(Path.GetTempPath(), "milanor-compare.sdt");
             string export = Path.Combine(Path.GetTempPath(), "milanor-compare.csv");
+            File.Delete(export);
             File.WriteAllLines(template, new[] { "P1-00: 120", "P4-02: 250" });
             using (var drive = new Drive())
             using (Form1 form = App.Open())
@@ -194,6 +219,16 @@ namespace MilaNor.Tests
                 Assert.Equal("120/100", rows["P1-00"]);
                 Assert.Equal("-100/100", rows["P3-01"]);
                 Assert.False(rows.ContainsKey("P4-02"));
+
+                // A cancelled file dialog leaves a side without data, and Compare asks to choose again.
+                Dialogs.Run(() => App.Get<ComboBox>(comparison, "comboBoxOriginal").SelectedIndex = 2);
+                Dialogs.Run(() => App.Get<ComboBox>(comparison, "comboBoxComparative").SelectedIndex = 2);
+                Assert.StartsWith("The selected object has no data", App.Get<Label>(comparison, "labelOriginal").Text);
+                Assert.StartsWith("The selected object has no data", App.Get<Label>(comparison, "labelComparative").Text);
+                Assert.Equal(new[] { "MessageBoxForm: Warning: Please choose both original and comparative data." },
+                    Dialogs.Run(() => App.Call(comparison, "buttonCompare_Click")));
+                App.Get<ComboBox>(comparison, "comboBoxOriginal").SelectedIndex = 0;
+                App.Get<ComboBox>(comparison, "comboBoxComparative").SelectedIndex = 1;
 
                 Dialogs.Run(() => App.Get<ComboBox>(comparison, "comboBoxComparative").SelectedIndex = 2, template);
                 App.Call(comparison, "buttonCompare_Click");

@@ -21,7 +21,8 @@ namespace MilaNor.Tests
         public readonly string Port = Path.Combine(Path.GetTempPath(), "milanor-drive-" + Guid.NewGuid().ToString("N").Substring(0, 8));
         private readonly Process line;
 
-        /// <param name="registerFiles">register files read after stubs/drive/registers.txt</param>
+        /// <param name="registerFiles">register files read after stubs/drive/registers.txt, and
+        /// the stand-in's option --baud=N</param>
         public Drive(params string[] registerFiles)
         {
             string files = string.Join(" ", new[] { Path.Combine(Top, "stubs/drive/registers.txt") }.Concat(registerFiles));
@@ -98,6 +99,20 @@ namespace MilaNor.Tests
                 timer.Dispose();
             }
             return seen;
+        }
+
+        /// <summary>
+        /// Run, while one of the program's timers polls the drive; a flood of ticks, if there is
+        /// one, is ended after 3 s by stopping that timer.
+        /// </summary>
+        public static List<string> RunPolling(System.Windows.Forms.Timer polling, Action action)
+        {
+            using (var brake = new System.Windows.Forms.Timer { Interval = 3000 })
+            {
+                brake.Tick += (sender, e) => polling.Enabled = false;
+                brake.Start();
+                return Run(action);
+            }
         }
 
         private static object Field(object target, string name)

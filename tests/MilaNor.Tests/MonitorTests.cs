@@ -1,5 +1,6 @@
 using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using Xunit;
@@ -13,18 +14,20 @@ namespace MilaNor.Tests
         [Fact]
         public void MonitorShowsTheUValuesAndSignalsAndCloseStopsIt()
         {
-            using (var drive = new Drive(Drive.Registers("0x0519=0x0002")))
+            // At 9600 baud the 21 monitor registers take longer than the monitor's 50 ms wait.
+            using (var drive = new Drive(Drive.Registers("0x0519=0x0002"), "--baud=9600"))
             using (Form1 form = App.Open())
             {
                 App.Connect(form, drive);
-                App.Call(form, "monitorButton_Click");
+                Assert.Empty(Dialogs.Run(() => App.Call(form, "monitorButton_Click")));
                 var monitor = App.Get<DataGridView>(form, "tableMonitor");
                 var inputs = App.Get<DataGridView>(form, "inputStateTable");
                 var outputs = App.Get<DataGridView>(form, "outputStateTable");
                 Assert.Equal(16, monitor.Rows.Count);
                 Assert.Equal("1500", App.Row(monitor, "U-00").Cells[3].Value);
                 Assert.Equal("-2.00", App.Row(monitor, "U-19").Cells[3].Value);
-                Assert.Equal("65540", App.Row(monitor, "U-16").Cells[3].Value);
+                Assert.Equal("65541", App.Row(monitor, "U-16").Cells[3].Value);
+                Assert.Equal("2.50", App.Row(monitor, "U-20").Cells[3].Value);
                 Assert.Equal(16, inputs.Rows.Count);
                 Assert.Equal("SI1", inputs.Rows[0].Cells[1].Value);
                 Assert.Equal("SI2", inputs.Rows[15].Cells[1].Value);   // CHGSTP, the last assignment register
@@ -35,9 +38,21 @@ namespace MilaNor.Tests
                 form.ReadFromDriver(form.station, 0x06, 0x07, 0x00, 0x00, 0x64);
                 App.Call(form, "timerMonitor_Tick");
                 Assert.Equal("100", App.Row(monitor, "U-00").Cells[3].Value);
+                Assert.True(App.Get<Timer>(form, "timerMonitor").Enabled);
+
+                // A reply longer than ReadFromDriver's 20 ms wait is read whole.
+                Assert.Equal(47, form.ReadFromDriver(form.station, 0x03, 0x07, 0x00, 0x00, 0x15).Length);
+                Assert.Equal(120, App.Register(form, 0x0100));
 
                 App.Call(form, "buttonCloseMonitor_Click");
                 Assert.False(App.Get<Timer>(form, "timerMonitor").Enabled);
+
+                // A lost connection reports its errors once (one tick's five) and stops the polling.
+                App.Call(form, "monitorButton_Click");
+                form.serialPort.Close();
+                var polling = App.Get<Timer>(form, "timerMonitor");
+                Assert.InRange(Dialogs.RunPolling(polling, () => App.Call(form, "timerMonitor_Tick")).Count, 1, 5);
+                Assert.False(polling.Enabled);
             }
         }
 
@@ -113,6 +128,12 @@ namespace MilaNor.Tests
                 App.Call(form, "timerStatus_Tick");
                 Assert.Equal("Servo not connected", form.labelServoConnected.Text);
                 Assert.Equal("Communication status: off-line", form.toolStripStatusCommunication.Text);
+
+                // A lost connection reports its error once and stops the polling.
+                form.timerStatus.Enabled = true;
+                form.serialPort.Close();
+                Assert.Single(Dialogs.RunPolling(form.timerStatus, () => Assert.Throws<TargetInvocationException>(() => App.Call(form, "timerStatus_Tick"))));
+                Assert.False(form.timerStatus.Enabled);
             }
         }
 
