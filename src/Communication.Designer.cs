@@ -30,9 +30,9 @@ namespace MilaNor
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Communication));
             this.groupBoxDriveInformation = new System.Windows.Forms.GroupBox();
-            this.valuePowerOnTimes = new System.Windows.Forms.Label();
+            this.valueAlarmTimes = new System.Windows.Forms.Label();
             this.valueRunTime = new System.Windows.Forms.Label();
-            this.labelPowerOnTimes = new System.Windows.Forms.Label();
+            this.labelAlarmTimes = new System.Windows.Forms.Label();
             this.labelRunTime = new System.Windows.Forms.Label();
             this.groupBoxMotorInformation = new System.Windows.Forms.GroupBox();
             this.valueMotorModel = new System.Windows.Forms.Label();
@@ -62,9 +62,9 @@ namespace MilaNor
             // 
             // groupBoxDriveInformation
             // 
-            this.groupBoxDriveInformation.Controls.Add(this.valuePowerOnTimes);
+            this.groupBoxDriveInformation.Controls.Add(this.valueAlarmTimes);
             this.groupBoxDriveInformation.Controls.Add(this.valueRunTime);
-            this.groupBoxDriveInformation.Controls.Add(this.labelPowerOnTimes);
+            this.groupBoxDriveInformation.Controls.Add(this.labelAlarmTimes);
             this.groupBoxDriveInformation.Controls.Add(this.labelRunTime);
             this.groupBoxDriveInformation.Location = new System.Drawing.Point(13, 13);
             this.groupBoxDriveInformation.Name = "groupBoxDriveInformation";
@@ -73,13 +73,13 @@ namespace MilaNor
             this.groupBoxDriveInformation.TabStop = false;
             this.groupBoxDriveInformation.Text = " Drive Information";
             // 
-            // valuePowerOnTimes
+            // valueAlarmTimes
             // 
-            this.valuePowerOnTimes.Location = new System.Drawing.Point(139, 56);
-            this.valuePowerOnTimes.Name = "valuePowerOnTimes";
-            this.valuePowerOnTimes.Size = new System.Drawing.Size(110, 13);
-            this.valuePowerOnTimes.TabIndex = 0;
-            this.valuePowerOnTimes.Text = "0";
+            this.valueAlarmTimes.Location = new System.Drawing.Point(139, 56);
+            this.valueAlarmTimes.Name = "valueAlarmTimes";
+            this.valueAlarmTimes.Size = new System.Drawing.Size(110, 13);
+            this.valueAlarmTimes.TabIndex = 0;
+            this.valueAlarmTimes.Text = "0";
             // 
             // valueRunTime
             // 
@@ -89,15 +89,15 @@ namespace MilaNor
             this.valueRunTime.TabIndex = 0;
             this.valueRunTime.Text = "00";
             // 
-            // labelPowerOnTimes
+            // labelAlarmTimes
             // 
-            this.labelPowerOnTimes.AutoSize = true;
-            this.labelPowerOnTimes.Font = new System.Drawing.Font("Courier New", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.labelPowerOnTimes.Location = new System.Drawing.Point(6, 55);
-            this.labelPowerOnTimes.Name = "labelPowerOnTimes";
-            this.labelPowerOnTimes.Size = new System.Drawing.Size(91, 14);
-            this.labelPowerOnTimes.TabIndex = 4;
-            this.labelPowerOnTimes.Text = "Alarm Times:";
+            this.labelAlarmTimes.AutoSize = true;
+            this.labelAlarmTimes.Font = new System.Drawing.Font("Courier New", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.labelAlarmTimes.Location = new System.Drawing.Point(6, 55);
+            this.labelAlarmTimes.Name = "labelAlarmTimes";
+            this.labelAlarmTimes.Size = new System.Drawing.Size(91, 14);
+            this.labelAlarmTimes.TabIndex = 4;
+            this.labelAlarmTimes.Text = "Alarm Times:";
             // 
             // labelRunTime
             // 
@@ -366,7 +366,7 @@ namespace MilaNor
         #endregion
 
         private System.Windows.Forms.GroupBox groupBoxDriveInformation;
-        private System.Windows.Forms.Label labelPowerOnTimes;
+        private System.Windows.Forms.Label labelAlarmTimes;
         private System.Windows.Forms.Label labelRunTime;
         private System.Windows.Forms.GroupBox groupBoxMotorInformation;
         private System.Windows.Forms.Label labelRatedTorque;
@@ -380,7 +380,7 @@ namespace MilaNor
         private System.Windows.Forms.Button buttonDisconnect;
         private System.Windows.Forms.Button buttonCancel;
         private System.Windows.Forms.Button buttonOK;
-        private System.Windows.Forms.Label valuePowerOnTimes;
+        private System.Windows.Forms.Label valueAlarmTimes;
         private System.Windows.Forms.Label valueRunTime;
         private System.Windows.Forms.Label valueMotorModel;
         private System.Windows.Forms.Label valueMotorCode;

@@ -37,8 +37,7 @@ namespace MilaNor
                 // The two registers come back as bytes 3–4 and 5–6 of the reply, so the reply must
                 // be at least 7 bytes long.
                 valueRunTime.Text = parent.CombineBytesToInt(received[3], received[4]).ToString() + " hours";
-                // Despite the field name, the designer labels this value "Alarm Times".
-                valuePowerOnTimes.Text = parent.CombineBytesToInt(received[5], received[6]).ToString();
+                valueAlarmTimes.Text = parent.CombineBytesToInt(received[5], received[6]).ToString();
             }
         }
 
@@ -79,7 +78,7 @@ namespace MilaNor
             valueMaximumSpeed.Text = "";
             valueMotorCode.Text = "";
             valueMotorModel.Text = "";
-            valuePowerOnTimes.Text = "";
+            valueAlarmTimes.Text = "";
             valueRatedCurrent.Text = "";
             valueRatedSpeed.Text = "";
             valueRatedTorque.Text = "";
@@ -123,7 +122,7 @@ namespace MilaNor
                         // second to alarm count.
                         byte[] received = parent.ReadFromDriver(parent.station, 0x03, 0x00, 0x14, 0x00, 0x02);
                         valueRunTime.Text = parent.CombineBytesToInt(received[3], received[4]).ToString() + " hours";
-                        valuePowerOnTimes.Text = parent.CombineBytesToInt(received[5], received[6]).ToString();
+                        valueAlarmTimes.Text = parent.CombineBytesToInt(received[5], received[6]).ToString();
 
                         // Set only after the probe and both reads succeed.
                         parent.servoState = "Servo ready";
@@ -170,11 +169,11 @@ namespace MilaNor
             return (received != null && received.Length > 4) ? true : false;
         }
 
-        private byte[] CheckConnection(byte slaveAdress, byte functionCode, byte adress, byte lRCCheck)
+        private byte[] CheckConnection(byte slaveAddress, byte functionCode, byte crcLow, byte crcHigh)
         {
             try
             {
-                byte[] message = new byte[] { slaveAdress, functionCode, adress, lRCCheck };
+                byte[] message = new byte[] { slaveAddress, functionCode, crcLow, crcHigh };
                 parent.serialPort.Write(message, 0, message.Length);
                 // The reply is not awaited; whatever has arrived after 20 ms is read and the rest
                 // is left in the buffer. For example, at 9600 baud with 11 bits per character a

@@ -68,7 +68,7 @@ namespace MilaNor
             this.toolStripButtonOpen = new System.Windows.Forms.ToolStripButton();
             this.toolStripButtonSave = new System.Windows.Forms.ToolStripButton();
             this.label1 = new System.Windows.Forms.Label();
-            this.textBox1 = new System.Windows.Forms.TextBox();
+            this.textBoxSearch = new System.Windows.Forms.TextBox();
             this.label2 = new System.Windows.Forms.Label();
             this.label3 = new System.Windows.Forms.Label();
             this.label4 = new System.Windows.Forms.Label();
@@ -451,7 +451,7 @@ namespace MilaNor
             this.tableLayoutPanel4.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.AutoSize));
             this.tableLayoutPanel4.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.AutoSize));
             this.tableLayoutPanel4.Controls.Add(this.label1, 0, 0);
-            this.tableLayoutPanel4.Controls.Add(this.textBox1, 1, 0);
+            this.tableLayoutPanel4.Controls.Add(this.textBoxSearch, 1, 0);
             this.tableLayoutPanel4.Controls.Add(this.label2, 2, 0);
             this.tableLayoutPanel4.Controls.Add(this.label3, 3, 0);
             this.tableLayoutPanel4.Controls.Add(this.label4, 4, 0);
@@ -472,12 +472,12 @@ namespace MilaNor
             this.label1.TabIndex = 0;
             this.label1.Text = "Search:";
             // 
-            // textBox1
+            // textBoxSearch
             // 
-            this.textBox1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
-            this.textBox1.Name = "textBox1";
-            this.textBox1.TabIndex = 1;
-            this.textBox1.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox1_KeyPress);
+            this.textBoxSearch.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
+            this.textBoxSearch.Name = "textBoxSearch";
+            this.textBoxSearch.TabIndex = 1;
+            this.textBoxSearch.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBoxSearch_KeyPress);
             // 
             // label2
             // 
@@ -1307,7 +1307,7 @@ namespace MilaNor
             this.buttonClearAlarm.Name = "buttonClearAlarm";
             this.buttonClearAlarm.TabIndex = 0;
             this.buttonClearAlarm.Text = "Reset Alarm";
-            this.buttonClearAlarm.Click += new System.EventHandler(this.button2_Click);
+            this.buttonClearAlarm.Click += new System.EventHandler(this.buttonClearAlarm_Click);
             // 
             // tableLayoutPanel15
             // 
@@ -1326,7 +1326,7 @@ namespace MilaNor
             this.buttonCloseAlarm.Name = "buttonCloseAlarm";
             this.buttonCloseAlarm.TabIndex = 0;
             this.buttonCloseAlarm.Text = "Hide";
-            this.buttonCloseAlarm.Click += new System.EventHandler(this.button1_Click);
+            this.buttonCloseAlarm.Click += new System.EventHandler(this.buttonCloseAlarm_Click);
             // 
             // timerMonitor
             // 

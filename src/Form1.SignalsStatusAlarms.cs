@@ -414,7 +414,7 @@ namespace MilaNor
         }
 
         /* event: textBox key pressed event */
-        private void textBox1_KeyPress(object sender, KeyPressEventArgs e)
+        private void textBoxSearch_KeyPress(object sender, KeyPressEventArgs e)
         {
             try
             {
@@ -424,7 +424,7 @@ namespace MilaNor
                     // Pressing Enter again with the same term moves to the next match not yet
                     // visited. Once every match is visited, further Enters select nothing until
                     // the term changes.
-                    if (searchTerm == textBox1.Text.ToUpper()) //if search term is the same as previous, next matching row in table is marked
+                    if (searchTerm == textBoxSearch.Text.ToUpper()) //if search term is the same as previous, next matching row in table is marked
                     {
                         foreach (int key in searchBuffer.Keys)
                         {
@@ -444,12 +444,12 @@ namespace MilaNor
                         searchBuffer.Clear();
                         foreach (DataGridViewRow row in table.Rows)
                         {
-                            if (row.Cells[1].Value.ToString().ToUpper().Contains(textBox1.Text.ToUpper()))
+                            if (row.Cells[1].Value.ToString().ToUpper().Contains(textBoxSearch.Text.ToUpper()))
                             {
                                 searchBuffer[row.Index] = false;
                                 // searchTerm is updated only when at least one row matches. A term
                                 // that finds nothing is scanned again on every Enter.
-                                searchTerm = textBox1.Text.ToUpper();
+                                searchTerm = textBoxSearch.Text.ToUpper();
                             }
                         }
                         // This loop only takes the first match: it selects the row, scrolls to it,
@@ -507,7 +507,7 @@ namespace MilaNor
         }
 
         /* event: hide alarm tab */
-        private void button1_Click(object sender, EventArgs e)
+        private void buttonCloseAlarm_Click(object sender, EventArgs e)
         {
             // A width of 0 hides the alarm panel without removing it from the layout.
             TableLayoutColumnStyleCollection columns = tableLayoutPanel1.ColumnStyles;
@@ -519,7 +519,7 @@ namespace MilaNor
         }
 
         /* event: reset alarm button in alarm tab */
-        private void button2_Click(object sender, EventArgs e)
+        private void buttonClearAlarm_Click(object sender, EventArgs e)
         {
             // These two alarms need the drive to be powered off and on again, so no reset frame is
             // sent for them.
@@ -581,11 +581,11 @@ namespace MilaNor
         }
 
         /* method for sending frame by serial port */
-        private byte[] CheckConnection(byte v1, byte v2, byte v3, byte v4)
+        private byte[] CheckConnection(byte slaveAddress, byte functionCode, byte crcLow, byte crcHigh)
         {
             try
             {
-                byte[] frame = { v1, v2, v3, v4 };
+                byte[] frame = { slaveAddress, functionCode, crcLow, crcHigh };
                 serialPort.Write(frame, 0, frame.Length);
                 // The program waits a fixed 20 ms and then reads only what has arrived. A slower
                 // reply is not read by this call.

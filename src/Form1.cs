@@ -102,7 +102,7 @@ namespace MilaNor
         public System.Windows.Forms.Timer timerStatus;
         internal Button buttonRefresh;
         internal Button buttonWrite;
-        private TextBox textBox1;
+        private TextBox textBoxSearch;
         private ToolStripMenuItem softwareManualToolStripMenuItem;
         private TableLayoutPanel tableLayoutPanel10;
         private TableLayoutPanel tableLayoutPanel11;

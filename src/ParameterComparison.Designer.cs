@@ -207,7 +207,7 @@ namespace MilaNor
             this.comboBoxOriginal.Name = "comboBoxOriginal";
             this.comboBoxOriginal.Size = new System.Drawing.Size(121, 22);
             this.comboBoxOriginal.TabIndex = 1;
-            this.comboBoxOriginal.SelectedIndexChanged += new System.EventHandler(this.comboBox1_SelectedIndexChanged);
+            this.comboBoxOriginal.SelectedIndexChanged += new System.EventHandler(this.comboBoxOriginal_SelectedIndexChanged);
             // 
             // comboBoxComparative
             // 
@@ -223,7 +223,7 @@ namespace MilaNor
             this.comboBoxComparative.Name = "comboBoxComparative";
             this.comboBoxComparative.Size = new System.Drawing.Size(121, 22);
             this.comboBoxComparative.TabIndex = 1;
-            this.comboBoxComparative.SelectedIndexChanged += new System.EventHandler(this.comboBox2_SelectedIndexChanged);
+            this.comboBoxComparative.SelectedIndexChanged += new System.EventHandler(this.comboBoxComparative_SelectedIndexChanged);
             // 
             // buttonCompare
             // 

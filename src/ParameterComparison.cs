@@ -34,7 +34,7 @@ namespace MilaNor
             parent = frm1;
         }
 
-        private void comboBox1_SelectedIndexChanged(object sender, EventArgs e)
+        private void comboBoxOriginal_SelectedIndexChanged(object sender, EventArgs e)
         {
             // This header is also written as the CSV header by ReadAllParameters, so the export
             // names the source of each column.
@@ -103,10 +103,10 @@ namespace MilaNor
             labelOriginal.Visible = true;
         }
         /// <summary>
-        /// Mirrors comboBox1_SelectedIndexChanged for the comparative side, setting
+        /// Mirrors comboBoxOriginal_SelectedIndexChanged for the comparative side, setting
         /// selectionComparative and the fourth column header.
         /// </summary>
-        private void comboBox2_SelectedIndexChanged(object sender, EventArgs e)
+        private void comboBoxComparative_SelectedIndexChanged(object sender, EventArgs e)
         {
             table.Columns[3].HeaderText = "Comparative Data (" + comboBoxComparative.SelectedItem.ToString() + ")";
 

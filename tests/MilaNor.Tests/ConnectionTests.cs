@@ -18,7 +18,7 @@ namespace MilaNor.Tests
                 Communication communication = App.Connect(form, drive);
                 Assert.Equal("0011", App.Get<Label>(communication, "valueMotorCode").Text);
                 Assert.Equal("1520 hours", App.Get<Label>(communication, "valueRunTime").Text);
-                Assert.Equal("3", App.Get<Label>(communication, "valuePowerOnTimes").Text);
+                Assert.Equal("3", App.Get<Label>(communication, "valueAlarmTimes").Text);
                 Assert.Equal(form.dictionary.Count, form.loadedValues.Count);
                 Assert.Equal("120", App.Row(form.table, "P1-00").Cells[6].Value);
                 Assert.True(form.buttonWrite.Enabled && form.monitorButton.Enabled && form.alarmButton.Enabled);

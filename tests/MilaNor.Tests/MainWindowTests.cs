@@ -83,11 +83,11 @@ namespace MilaNor.Tests
         {
             using (Form1 form = App.Open())
             {
-                var search = App.Get<TextBox>(form, "textBox1");
+                var search = App.Get<TextBox>(form, "textBoxSearch");
                 search.Text = "second speed";
-                App.Call(form, "textBox1_KeyPress", search, new KeyPressEventArgs((char)13));
+                App.Call(form, "textBoxSearch_KeyPress", search, new KeyPressEventArgs((char)13));
                 Assert.True(App.Row(form.table, "P1-04").Selected);
-                App.Call(form, "textBox1_KeyPress", search, new KeyPressEventArgs((char)13));
+                App.Call(form, "textBoxSearch_KeyPress", search, new KeyPressEventArgs((char)13));
                 Assert.True(App.Row(form.table, "P1-05").Selected);
             }
         }

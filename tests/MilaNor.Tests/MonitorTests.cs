@@ -162,14 +162,14 @@ namespace MilaNor.Tests
                 Assert.Equal(-10, App.Row(values, "F3-08").Cells[3].Value);
                 Assert.Equal(new[] { "E-004", "E-003", "E-008" }, history.Rows.Cast<DataGridViewRow>().Select(row => row.Cells[1].Value.ToString()));
 
-                App.Call(form, "button2_Click");
+                App.Call(form, "buttonClearAlarm_Click");
                 Assert.Equal(0, App.Register(form, 0x081B));
                 Assert.True(form.timerStatus.Enabled);
                 Assert.Equal("", App.Get<RichTextBox>(form, "textReason").Text);
                 App.Call(form, "timerStatus_Tick");
                 Assert.Equal("Servo ready (bb state)", form.labelServoConnected.Text);
 
-                App.Call(form, "button1_Click");
+                App.Call(form, "buttonCloseAlarm_Click");
                 Assert.Equal(0, App.Get<TableLayoutPanel>(form, "tableLayoutPanel1").ColumnStyles[1].Width);
             }
         }
@@ -183,7 +183,7 @@ namespace MilaNor.Tests
                 App.Connect(form, drive);
                 App.Call(form, "timerStatus_Tick");
                 Assert.Equal(Color.Red, form.alarmButton.BackColor);
-                Assert.NotEmpty(Dialogs.Run(() => App.Call(form, "button2_Click")));
+                Assert.NotEmpty(Dialogs.Run(() => App.Call(form, "buttonClearAlarm_Click")));
                 Assert.Equal(1, App.Register(form, 0x081B));
             }
         }
