@@ -137,30 +137,30 @@ namespace MilaNor
                     // and low word at 0x0710. Each register is read twice, once for each byte, so
                     // every half costs two round trips. A value that changes between those reads
                     // can pair bytes from different samples.
-                    int registry1 = CombineBytesToInt(SingleReadReceived(ReadFromDriver(station, (byte)0x03, 0x07, 0x11, 0x00, (byte)0x01))[0], SingleReadReceived(ReadFromDriver(station, (byte)0x03, 0x07, 0x11, 0x00, (byte)0x01))[1]);
-                    int registry2 = CombineBytesToInt(SingleReadReceived(ReadFromDriver(station, (byte)0x03, 0x07, 0x10, 0x00, (byte)0x01))[0], SingleReadReceived(ReadFromDriver(station, (byte)0x03, 0x07, 0x10, 0x00, (byte)0x01))[1]);
+                    int highWord = CombineBytesToInt(SingleReadReceived(ReadFromDriver(station, (byte)0x03, 0x07, 0x11, 0x00, (byte)0x01))[0], SingleReadReceived(ReadFromDriver(station, (byte)0x03, 0x07, 0x11, 0x00, (byte)0x01))[1]);
+                    int lowWord = CombineBytesToInt(SingleReadReceived(ReadFromDriver(station, (byte)0x03, 0x07, 0x10, 0x00, (byte)0x01))[0], SingleReadReceived(ReadFromDriver(station, (byte)0x03, 0x07, 0x10, 0x00, (byte)0x01))[1]);
 
                     // A high word above 32768 is taken as negative, in two's complement: the high
                     // word less 65535 and the low word less 65536 give (high - 65536) * 65536 +
                     // low. For example, 0xFFFF and 0xFFFF become 0 and -1, so the result is -1.
                     // A high word of exactly 32768 is treated as positive.
-                    if (registry1 > 32768)
+                    if (highWord > 32768)
                     {
-                        registry1 -= 65535;
+                        highWord -= 65535;
                         isNegative = true;
                     }
                     else
                         isNegative = false;
 
                     // The low word gets its offset only when the high word was negative. The final
-                    // sum is registry1 * 65536 + registry2. For example, high 1 and low 5 give
+                    // sum is highWord * 65536 + lowWord. For example, high 1 and low 5 give
                     // 65541.
                     if (isNegative)
-                        registry2 -= 65536;
+                        lowWord -= 65536;
 
                     // The two offsets differ by one on purpose: changing either alone breaks
                     // negative results.
-                    loadedValues[key] = (registry1 * 65536 + registry2).ToString();
+                    loadedValues[key] = (highWord * 65536 + lowWord).ToString();
                 }
                 else
                     loadedValues[key] = CombineBytesToInt(reply[0], reply[1]).ToString();
@@ -265,21 +265,21 @@ namespace MilaNor
                 else if (key == "U-16")
                 {
                     bool isNegative = false;
-                    int registry1 = CombineBytesToInt(SingleReadReceived(ReadFromDriver(station, (byte)0x03, 0x07, 0x11, 0x00, (byte)0x01))[0], SingleReadReceived(ReadFromDriver(station, (byte)0x03, 0x07, 0x11, 0x00, (byte)0x01))[1]);
-                    int registry2 = CombineBytesToInt(SingleReadReceived(ReadFromDriver(station, (byte)0x03, 0x07, 0x10, 0x00, (byte)0x01))[0], SingleReadReceived(ReadFromDriver(station, (byte)0x03, 0x07, 0x10, 0x00, (byte)0x01))[1]);
+                    int highWord = CombineBytesToInt(SingleReadReceived(ReadFromDriver(station, (byte)0x03, 0x07, 0x11, 0x00, (byte)0x01))[0], SingleReadReceived(ReadFromDriver(station, (byte)0x03, 0x07, 0x11, 0x00, (byte)0x01))[1]);
+                    int lowWord = CombineBytesToInt(SingleReadReceived(ReadFromDriver(station, (byte)0x03, 0x07, 0x10, 0x00, (byte)0x01))[0], SingleReadReceived(ReadFromDriver(station, (byte)0x03, 0x07, 0x10, 0x00, (byte)0x01))[1]);
 
-                    if (registry1 > 32768)
+                    if (highWord > 32768)
                     {
-                        registry1 -= 65535;
+                        highWord -= 65535;
                         isNegative = true;
                     }
                     else
                         isNegative = false;
 
                     if (isNegative)
-                        registry2 -= 65536;
+                        lowWord -= 65536;
 
-                    loadedValues[key] = (registry1 * 65536 + registry2).ToString();
+                    loadedValues[key] = (highWord * 65536 + lowWord).ToString();
                 }
                 else
                     loadedValues[key] = CombineBytesToInt(reply[0], reply[1]).ToString();
@@ -431,21 +431,21 @@ namespace MilaNor
                 else if (row.Cells[0].Value.ToString() == "U-16")
                 {
                     bool isNegative = false;
-                    int registry1 = CombineBytesToInt(SingleReadReceived(ReadFromDriver(station, (byte)0x03, 0x07, 0x11, 0x00, (byte)0x01))[0], SingleReadReceived(ReadFromDriver(station, (byte)0x03, 0x07, 0x11, 0x00, (byte)0x01))[1]);
-                    int registry2 = CombineBytesToInt(SingleReadReceived(ReadFromDriver(station, (byte)0x03, 0x07, 0x10, 0x00, (byte)0x01))[0], SingleReadReceived(ReadFromDriver(station, (byte)0x03, 0x07, 0x10, 0x00, (byte)0x01))[1]);
+                    int highWord = CombineBytesToInt(SingleReadReceived(ReadFromDriver(station, (byte)0x03, 0x07, 0x11, 0x00, (byte)0x01))[0], SingleReadReceived(ReadFromDriver(station, (byte)0x03, 0x07, 0x11, 0x00, (byte)0x01))[1]);
+                    int lowWord = CombineBytesToInt(SingleReadReceived(ReadFromDriver(station, (byte)0x03, 0x07, 0x10, 0x00, (byte)0x01))[0], SingleReadReceived(ReadFromDriver(station, (byte)0x03, 0x07, 0x10, 0x00, (byte)0x01))[1]);
                     
-                    if (registry1 > 32768)
+                    if (highWord > 32768)
                     {
-                        registry1 -= 65535;
+                        highWord -= 65535;
                         isNegative = true;
                     }
                     else
                         isNegative = false;
 
                     if (isNegative)
-                        registry2 -= 65536;
+                        lowWord -= 65536;
 
-                    row.Cells[6].Value = (registry1 * 65536 + registry2).ToString();
+                    row.Cells[6].Value = (highWord * 65536 + lowWord).ToString();
                 }
 
                 else

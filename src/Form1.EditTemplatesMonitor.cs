@@ -378,9 +378,9 @@ namespace MilaNor
             }
         }
 
-        private string ReturnInputValue(byte v1)
+        private string ReturnInputValue(byte code)
         {
-            switch (v1)
+            switch (code)
             {
                 // Codes 1 to 6 map to terminals SI1 to SI6. Any other code, including 0, shows as
                 // unassigned.
@@ -451,24 +451,24 @@ namespace MilaNor
 
         private string ReadDoubleUParams(byte u1, byte u2, byte u3, byte u4)
         {
-            bool arrow = false;
-            int megaValue = CombineBytesToInt(u3, u4);
-            int microValue = CombineBytesToInt(u1, u2);
+            bool isNegative = false;
+            int highWord = CombineBytesToInt(u3, u4);
+            int lowWord = CombineBytesToInt(u1, u2);
             // The two high bytes form the upper 16-bit word. A word above 32768 is treated as
             // negative, in two's complement: the upper word less 65535 and the lower word less
             // 65536 give (upper - 65536) * 65536 + lower. For example, an upper word of 65535
             // with a lower word of 65535 gives 0 and -1, so the result is -1. For non-negative
             // input, an upper word of 1 with a lower word of 10 gives 65546.
-            if (megaValue > 32768)
+            if (highWord > 32768)
             {
-                megaValue -= 65535;
-                arrow = true;
+                highWord -= 65535;
+                isNegative = true;
             }
             else
-                arrow = false;
-            if (arrow)
-                microValue -= 65536;
-            return ((megaValue * 65536) + microValue).ToString();
+                isNegative = false;
+            if (isNegative)
+                lowWord -= 65536;
+            return ((highWord * 65536) + lowWord).ToString();
         }
 
         private void InitializeMonitorTable()
@@ -763,9 +763,9 @@ namespace MilaNor
             }
         }
 
-        private object ReturnOutputValue(byte v)
+        private object ReturnOutputValue(byte code)
         {
-            switch (v)
+            switch (code)
             {
                 // Codes 1 to 3 map to SO1 to SO3, and anything else shows as unassigned.
                 case 0x00:

@@ -231,8 +231,8 @@ namespace MilaNor
                         //value will be in decimal
                         if (Convert.ToInt32(value) < 0)
                         {
-                            int num2 = 65536 + Convert.ToInt32(value);
-                            string hex = num2.ToString("X4");
+                            int word = 65536 + Convert.ToInt32(value);
+                            string hex = word.ToString("X4");
                             for (int i = 0; i < 4; i += 2)
                             {
                                 xFrame[i / 2] = Convert.ToByte(hex.Substring(i, 2), 16);
@@ -242,8 +242,8 @@ namespace MilaNor
                         {
                             // A non-negative value is formatted as four hex digits, e.g. 300
                             // becomes "012C", giving bytes 01 2C.
-                            int num2 = Convert.ToInt32(value);
-                            string hex = num2.ToString("X4");
+                            int word = Convert.ToInt32(value);
+                            string hex = word.ToString("X4");
                             for (int i = 0; i < 4; i += 2)
                             {
                                 xFrame[i / 2] = Convert.ToByte(hex.Substring(i, 2), 16);
@@ -286,23 +286,23 @@ namespace MilaNor
         /// <summary>
         /// this function returns received data from the driver after sending generated read frames through serial port
         /// </summary>
-        /// <param name="v1"> generated frame part </param>
-        /// <param name="v2"> generated frame part </param>
-        /// <param name="v3"> generated frame part </param>
-        /// <param name="v4"> generated frame part </param>
-        /// <param name="v5"> generated frame part </param>
-        /// <param name="v6"> generated frame part </param>
-        public byte[] ReadFromDriver(byte v1, byte v2, byte v3, byte v4, byte v5, byte v6)
+        /// <param name="slaveAddress"> generated frame part </param>
+        /// <param name="functionCode"> generated frame part </param>
+        /// <param name="addressHigh"> generated frame part </param>
+        /// <param name="addressLow"> generated frame part </param>
+        /// <param name="dataHigh"> generated frame part </param>
+        /// <param name="dataLow"> generated frame part </param>
+        public byte[] ReadFromDriver(byte slaveAddress, byte functionCode, byte addressHigh, byte addressLow, byte dataHigh, byte dataLow)
         {
             try
             {
-                byte[] sentFrame = GenerateFullFrame(v1, v2, v3, v4, v5, v6);
+                byte[] sentFrame = GenerateFullFrame(slaveAddress, functionCode, addressHigh, addressLow, dataHigh, dataLow);
                 serialPort.Write(sentFrame, 0, sentFrame.Length);
                 System.Threading.Thread.Sleep(20);
                 // A whole reply is 5 bytes plus 2 a register for a read (0x03) and the 8-byte echo
                 // for a write. What has not arrived yet, as a longer reply at a low baud rate, is
                 // awaited for up to 500 ms more, so none of it is left to shift the next reply.
-                for (int waited = 0; waited < 500 && serialPort.BytesToRead < (v2 == 0x03 ? 5 + 2 * v6 : 8); waited += 10)
+                for (int waited = 0; waited < 500 && serialPort.BytesToRead < (functionCode == 0x03 ? 5 + 2 * dataLow : 8); waited += 10)
                     System.Threading.Thread.Sleep(10);
                 // The buffer is sized from BytesToRead before the threshold check. More bytes can
                 // arrive between the two reads, but only the number counted first is copied.
@@ -325,21 +325,21 @@ namespace MilaNor
         /// <summary>
         /// this function returns received data from the driver after sending generated read frames through serial port
         /// </summary>
-        /// <param name="v1"> generated frame part </param>
-        /// <param name="v2"> generated frame part </param>
-        /// <param name="v3"> generated frame part </param>
-        /// <param name="v4"> generated frame part </param>
-        /// <param name="v5"> generated frame part </param>
-        /// <param name="v6"> generated frame part </param>
-        public byte[] ReadMonitor(byte v1, byte v2, byte v3, byte v4, byte v5, byte v6)
+        /// <param name="slaveAddress"> generated frame part </param>
+        /// <param name="functionCode"> generated frame part </param>
+        /// <param name="addressHigh"> generated frame part </param>
+        /// <param name="addressLow"> generated frame part </param>
+        /// <param name="dataHigh"> generated frame part </param>
+        /// <param name="dataLow"> generated frame part </param>
+        public byte[] ReadMonitor(byte slaveAddress, byte functionCode, byte addressHigh, byte addressLow, byte dataHigh, byte dataLow)
         {
             try
             {
-                byte[] sentFrame = GenerateFullFrame(v1, v2, v3, v4, v5, v6);
+                byte[] sentFrame = GenerateFullFrame(slaveAddress, functionCode, addressHigh, addressLow, dataHigh, dataLow);
                 serialPort.Write(sentFrame, 0, sentFrame.Length);
                 System.Threading.Thread.Sleep(50);
                 // The rest of a reply that has not arrived yet is awaited as in ReadFromDriver.
-                for (int waited = 0; waited < 500 && serialPort.BytesToRead < (v2 == 0x03 ? 5 + 2 * v6 : 8); waited += 10)
+                for (int waited = 0; waited < 500 && serialPort.BytesToRead < (functionCode == 0x03 ? 5 + 2 * dataLow : 8); waited += 10)
                     System.Threading.Thread.Sleep(10);
                 byte[] receivedData = new byte[serialPort.BytesToRead];
                 if (serialPort.BytesToRead >= 5)
@@ -902,22 +902,22 @@ namespace MilaNor
         /// <summary>
         /// this method generates a frame based on 6 bytes and the crc for that six bytes
         /// </summary>
-        /// <param name="v1">first byte</param>
-        /// <param name="v2">second byte</param>
-        /// <param name="v3">third byte</param>
-        /// <param name="v4">forth byte</param>
-        /// <param name="v5">fifth byte</param>
-        /// <param name="v6">sixth byte</param>
+        /// <param name="slaveAddress">first byte</param>
+        /// <param name="functionCode">second byte</param>
+        /// <param name="addressHigh">third byte</param>
+        /// <param name="addressLow">forth byte</param>
+        /// <param name="dataHigh">fifth byte</param>
+        /// <param name="dataLow">sixth byte</param>
         /// <returns>8-byte array</returns>
-        public byte[] GenerateFullFrame(byte v1, byte v2, byte v3, byte v4, byte v5, byte v6)
+        public byte[] GenerateFullFrame(byte slaveAddress, byte functionCode, byte addressHigh, byte addressLow, byte dataHigh, byte dataLow)
         {
             byte[] Frame = new byte[8];
-            Frame[0] = v1;
-            Frame[1] = v2;
-            Frame[2] = v3;
-            Frame[3] = v4;
-            Frame[4] = v5;
-            Frame[5] = v6;
+            Frame[0] = slaveAddress;
+            Frame[1] = functionCode;
+            Frame[2] = addressHigh;
+            Frame[3] = addressLow;
+            Frame[4] = dataHigh;
+            Frame[5] = dataLow;
 
             byte[] CRC = CalculateCRC(Frame);
 
