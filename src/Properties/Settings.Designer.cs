@@ -1,7 +1,7 @@
 namespace MilaNor.Properties
 {
     /// <summary>
-    /// Serial port settings, user scope, saved between runs. Defaults are in App.config.
+    /// Serial port settings, user scope, saved between runs. Defaults are in the attributes below.
     /// </summary>
     internal sealed partial class Settings : global::System.Configuration.ApplicationSettingsBase
     {
