@@ -166,7 +166,7 @@ namespace MilaNor
             byte[] received = CheckConnection(0x01, 0x11, 0xC0, 0x2C);
             // Any reply longer than 4 bytes counts as an answer; its content is not checked. A
             // failed write or read gives null, which counts as no answer.
-            return (received != null && received.Length > 4) ? true : false;
+            return received != null && received.Length > 4;
         }
 
         private byte[] CheckConnection(byte slaveAddress, byte functionCode, byte crcLow, byte crcHigh)

@@ -26,8 +26,8 @@ namespace MilaNor
             foreach (string key in dictionary.Keys)
             {
                 byte[] requestAddress = GetModbusAddress(key);
-                byte[] request = ReadFromDriver(station, (byte)0x03, requestAddress[0], requestAddress[1],
-                        0x00, (byte)0x01);
+                byte[] request = ReadFromDriver(station, 0x03, requestAddress[0], requestAddress[1],
+                        0x00, 0x01);
                 byte[] reply = SingleReadReceived(request);
 
                 // Parameters where value is saved into decimal place
@@ -107,26 +107,26 @@ namespace MilaNor
                     // part multiplied by 10000, and register 0x0708 supplies the part added on.
                     // For example, 3 and 1234 give 31234. This assumes the added part stays at or
                     // below 9999.
-                    var reply2 = SingleReadReceived(ReadFromDriver(station, (byte)0x03, 0x07, 0x08,
-                            0x00, (byte)0x01));
+                    var reply2 = SingleReadReceived(ReadFromDriver(station, 0x03, 0x07, 0x08,
+                            0x00, 0x01));
                     loadedValues[key] = (CombineBytesToInt(reply2[0], reply2[1]) + 10000 * CombineBytesToInt(reply[0], reply[1])).ToString();
                 }
                 else if (key == "U-10")
                 {
-                    var reply2 = SingleReadReceived(ReadFromDriver(station, (byte)0x03, 0x07, 0x0A,
-                            0x00, (byte)0x01));
+                    var reply2 = SingleReadReceived(ReadFromDriver(station, 0x03, 0x07, 0x0A,
+                            0x00, 0x01));
                     loadedValues[key] = (CombineBytesToInt(reply2[0], reply2[1]) + 10000 * CombineBytesToInt(reply[0], reply[1])).ToString();
                 }
                 else if (key == "U-12")
                 {
-                    var reply2 = SingleReadReceived(ReadFromDriver(station, (byte)0x03, 0x07, 0x0C,
-                            0x00, (byte)0x01));
+                    var reply2 = SingleReadReceived(ReadFromDriver(station, 0x03, 0x07, 0x0C,
+                            0x00, 0x01));
                     loadedValues[key] = (CombineBytesToInt(reply2[0], reply2[1]) + 10000 * CombineBytesToInt(reply[0], reply[1])).ToString();
                 }
                 else if (key == "U-14")
                 {
-                    var reply2 = SingleReadReceived(ReadFromDriver(station, (byte)0x03, 0x07, 0x0E,
-                            0x00, (byte)0x01));
+                    var reply2 = SingleReadReceived(ReadFromDriver(station, 0x03, 0x07, 0x0E,
+                            0x00, 0x01));
                     loadedValues[key] = (CombineBytesToInt(reply2[0], reply2[1]) + 10000 * CombineBytesToInt(reply[0], reply[1])).ToString();
                 }
                 // Absolute location of encoder has an extra level of x65536
@@ -137,8 +137,8 @@ namespace MilaNor
                     // and low word at 0x0710. Each register is read twice, once for each byte, so
                     // every half costs two round trips. A value that changes between those reads
                     // can pair bytes from different samples.
-                    int highWord = CombineBytesToInt(SingleReadReceived(ReadFromDriver(station, (byte)0x03, 0x07, 0x11, 0x00, (byte)0x01))[0], SingleReadReceived(ReadFromDriver(station, (byte)0x03, 0x07, 0x11, 0x00, (byte)0x01))[1]);
-                    int lowWord = CombineBytesToInt(SingleReadReceived(ReadFromDriver(station, (byte)0x03, 0x07, 0x10, 0x00, (byte)0x01))[0], SingleReadReceived(ReadFromDriver(station, (byte)0x03, 0x07, 0x10, 0x00, (byte)0x01))[1]);
+                    int highWord = CombineBytesToInt(SingleReadReceived(ReadFromDriver(station, 0x03, 0x07, 0x11, 0x00, 0x01))[0], SingleReadReceived(ReadFromDriver(station, 0x03, 0x07, 0x11, 0x00, 0x01))[1]);
+                    int lowWord = CombineBytesToInt(SingleReadReceived(ReadFromDriver(station, 0x03, 0x07, 0x10, 0x00, 0x01))[0], SingleReadReceived(ReadFromDriver(station, 0x03, 0x07, 0x10, 0x00, 0x01))[1]);
 
                     // A high word above 32768 is taken as negative, in two's complement: the high
                     // word less 65535 and the low word less 65536 give (high - 65536) * 65536 +
@@ -180,8 +180,8 @@ namespace MilaNor
             foreach (string key in writeBuffer.Keys)
             {
                 byte[] requestAddress = GetModbusAddress(key);
-                byte[] request = ReadFromDriver(station, (byte)0x03, requestAddress[0], requestAddress[1],
-                        0x00, (byte)0x01);
+                byte[] request = ReadFromDriver(station, 0x03, requestAddress[0], requestAddress[1],
+                        0x00, 0x01);
                 byte[] reply = SingleReadReceived(request);
 
                 // Parameters where value is saved into decimal place
@@ -239,34 +239,34 @@ namespace MilaNor
                 // Encoder parameters
                 else if (key == "U-08")
                 {
-                    var reply2 = SingleReadReceived(ReadFromDriver(station, (byte)0x03, 0x07, 0x08,
-                            0x00, (byte)0x01));
+                    var reply2 = SingleReadReceived(ReadFromDriver(station, 0x03, 0x07, 0x08,
+                            0x00, 0x01));
                     loadedValues[key] = (CombineBytesToInt(reply2[0], reply2[1]) + 10000 * CombineBytesToInt(reply[0], reply[1])).ToString();
                 }
                 else if (key == "U-10")
                 {
-                    var reply2 = SingleReadReceived(ReadFromDriver(station, (byte)0x03, 0x07, 0x0A,
-                            0x00, (byte)0x01));
+                    var reply2 = SingleReadReceived(ReadFromDriver(station, 0x03, 0x07, 0x0A,
+                            0x00, 0x01));
                     loadedValues[key] = (CombineBytesToInt(reply2[0], reply2[1]) + 10000 * CombineBytesToInt(reply[0], reply[1])).ToString();
                 }
                 else if (key == "U-12")
                 {
-                    var reply2 = SingleReadReceived(ReadFromDriver(station, (byte)0x03, 0x07, 0x0C,
-                            0x00, (byte)0x01));
+                    var reply2 = SingleReadReceived(ReadFromDriver(station, 0x03, 0x07, 0x0C,
+                            0x00, 0x01));
                     loadedValues[key] = (CombineBytesToInt(reply2[0], reply2[1]) + 10000 * CombineBytesToInt(reply[0], reply[1])).ToString();
                 }
                 else if (key == "U-14")
                 {
-                    var reply2 = SingleReadReceived(ReadFromDriver(station, (byte)0x03, 0x07, 0x0E,
-                            0x00, (byte)0x01));
+                    var reply2 = SingleReadReceived(ReadFromDriver(station, 0x03, 0x07, 0x0E,
+                            0x00, 0x01));
                     loadedValues[key] = (CombineBytesToInt(reply2[0], reply2[1]) + 10000 * CombineBytesToInt(reply[0], reply[1])).ToString();
                 }
                 // Absolute location of encoder has an extra level of x65536
                 else if (key == "U-16")
                 {
                     bool isNegative = false;
-                    int highWord = CombineBytesToInt(SingleReadReceived(ReadFromDriver(station, (byte)0x03, 0x07, 0x11, 0x00, (byte)0x01))[0], SingleReadReceived(ReadFromDriver(station, (byte)0x03, 0x07, 0x11, 0x00, (byte)0x01))[1]);
-                    int lowWord = CombineBytesToInt(SingleReadReceived(ReadFromDriver(station, (byte)0x03, 0x07, 0x10, 0x00, (byte)0x01))[0], SingleReadReceived(ReadFromDriver(station, (byte)0x03, 0x07, 0x10, 0x00, (byte)0x01))[1]);
+                    int highWord = CombineBytesToInt(SingleReadReceived(ReadFromDriver(station, 0x03, 0x07, 0x11, 0x00, 0x01))[0], SingleReadReceived(ReadFromDriver(station, 0x03, 0x07, 0x11, 0x00, 0x01))[1]);
+                    int lowWord = CombineBytesToInt(SingleReadReceived(ReadFromDriver(station, 0x03, 0x07, 0x10, 0x00, 0x01))[0], SingleReadReceived(ReadFromDriver(station, 0x03, 0x07, 0x10, 0x00, 0x01))[1]);
 
                     if (highWord > 32768)
                     {
@@ -338,8 +338,8 @@ namespace MilaNor
             {
                 // Read from each parameter from driver
                 byte[] requestAddress = GetModbusAddress(row.Cells[0].Value.ToString());
-                byte[] request = ReadFromDriver(station, (byte)0x03, requestAddress[0], requestAddress[1],
-                        0x00, (byte)0x01);
+                byte[] request = ReadFromDriver(station, 0x03, requestAddress[0], requestAddress[1],
+                        0x00, 0x01);
                 byte[] reply = SingleReadReceived(request);
 
                 // Parameters where value is saved into decimal place
@@ -405,34 +405,34 @@ namespace MilaNor
                 // Encoder parameters
                 else if (row.Cells[0].Value.ToString() == "U-08")
                 {
-                    var reply2 = SingleReadReceived(ReadFromDriver(station, (byte)0x03, 0x07, 0x08,
-                            0x00, (byte)0x01));
+                    var reply2 = SingleReadReceived(ReadFromDriver(station, 0x03, 0x07, 0x08,
+                            0x00, 0x01));
                     row.Cells[6].Value = CombineBytesToInt(reply2[0], reply2[1]) + 10000 * CombineBytesToInt(reply[0], reply[1]);
                 }
                 else if (row.Cells[0].Value.ToString() == "U-10")
                 {
-                    var reply2 = SingleReadReceived(ReadFromDriver(station, (byte)0x03, 0x07, 0x0A,
-                            0x00, (byte)0x01));
+                    var reply2 = SingleReadReceived(ReadFromDriver(station, 0x03, 0x07, 0x0A,
+                            0x00, 0x01));
                     row.Cells[6].Value = CombineBytesToInt(reply2[0], reply2[1]) + 10000 * CombineBytesToInt(reply[0], reply[1]);
                 }
                 else if (row.Cells[0].Value.ToString() == "U-12")
                 {
-                    var reply2 = SingleReadReceived(ReadFromDriver(station, (byte)0x03, 0x07, 0x0C,
-                            0x00, (byte)0x01));
+                    var reply2 = SingleReadReceived(ReadFromDriver(station, 0x03, 0x07, 0x0C,
+                            0x00, 0x01));
                     row.Cells[6].Value = CombineBytesToInt(reply2[0], reply2[1]) + 10000 * CombineBytesToInt(reply[0], reply[1]);
                 }
                 else if (row.Cells[0].Value.ToString() == "U-14")
                 {
-                    var reply2 = SingleReadReceived(ReadFromDriver(station, (byte)0x03, 0x07, 0x0E,
-                            0x00, (byte)0x01));
+                    var reply2 = SingleReadReceived(ReadFromDriver(station, 0x03, 0x07, 0x0E,
+                            0x00, 0x01));
                     row.Cells[6].Value = CombineBytesToInt(reply2[0], reply2[1]) + 10000 * CombineBytesToInt(reply[0], reply[1]);
                 }
                 // Absolute location of encoder has an extra level of x65536
                 else if (row.Cells[0].Value.ToString() == "U-16")
                 {
                     bool isNegative = false;
-                    int highWord = CombineBytesToInt(SingleReadReceived(ReadFromDriver(station, (byte)0x03, 0x07, 0x11, 0x00, (byte)0x01))[0], SingleReadReceived(ReadFromDriver(station, (byte)0x03, 0x07, 0x11, 0x00, (byte)0x01))[1]);
-                    int lowWord = CombineBytesToInt(SingleReadReceived(ReadFromDriver(station, (byte)0x03, 0x07, 0x10, 0x00, (byte)0x01))[0], SingleReadReceived(ReadFromDriver(station, (byte)0x03, 0x07, 0x10, 0x00, (byte)0x01))[1]);
+                    int highWord = CombineBytesToInt(SingleReadReceived(ReadFromDriver(station, 0x03, 0x07, 0x11, 0x00, 0x01))[0], SingleReadReceived(ReadFromDriver(station, 0x03, 0x07, 0x11, 0x00, 0x01))[1]);
+                    int lowWord = CombineBytesToInt(SingleReadReceived(ReadFromDriver(station, 0x03, 0x07, 0x10, 0x00, 0x01))[0], SingleReadReceived(ReadFromDriver(station, 0x03, 0x07, 0x10, 0x00, 0x01))[1]);
                     
                     if (highWord > 32768)
                     {

@@ -192,7 +192,7 @@ namespace MilaNor
                 try
                 {
                     if (open.ShowDialog() == DialogResult.OK)
-                        fileName = open.FileName.ToString();
+                        fileName = open.FileName;
                     else
                         return;
                 }
@@ -208,7 +208,7 @@ namespace MilaNor
                     // ReadAllParameters. The key is taken before the first ':' and the value after
                     // the first space. A line without a space, a value that is not a number or an
                     // unreadable file is reported below and ends the load.
-                    string[] lines = System.IO.File.ReadAllLines(@fileName);
+                    string[] lines = System.IO.File.ReadAllLines(fileName);
                     foreach (string line in lines)
                         writeBuffer[line.Split(':')[0]] = line.Split(' ')[1];
 
@@ -251,7 +251,6 @@ namespace MilaNor
             // The monitor view takes 40% of the width, and buttonCloseMonitor_Click restores
             // 100/0.
             var columns = tableLayoutPanel1.ColumnStyles;       // Redesign UI to fit new usecase.
-            columns[0].SizeType = SizeType.Percent;
             columns[0].SizeType = SizeType.Percent;
             columns[0].Width = 60;
             columns[1].Width = 40;
@@ -789,7 +788,6 @@ namespace MilaNor
         private void buttonCloseMonitor_Click(object sender, EventArgs e)
         {
             var columns = tableLayoutPanel1.ColumnStyles;   // Change UI back to original again.
-            columns[0].SizeType = SizeType.Percent;
             columns[0].SizeType = SizeType.Percent;
             columns[0].Width = 100;
             columns[1].Width = 0;

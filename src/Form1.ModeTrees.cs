@@ -225,198 +225,198 @@ namespace MilaNor
         {
             // "Control Mode Selection" appears under every mode and maps to "P0-01" whichever mode
             // is loaded, so this check does not test the root node.
-            if (treeViewParameters.SelectedNode.Text.ToString() == "Control Mode Selection")
+            if (treeViewParameters.SelectedNode.Text == "Control Mode Selection")
                 TableModeSingleSelection("P0-01");
             // "Servo ON Signal /S-ON" maps to "P5-10" under every mode, so the root node is not
             // tested.
-            if (treeViewParameters.SelectedNode.Text.ToString() == "Servo ON Signal /S-ON")
+            if (treeViewParameters.SelectedNode.Text == "Servo ON Signal /S-ON")
                 TableModeSingleSelection("P5-10");
-            if (treeViewParameters.SelectedNode.Text.ToString() == "Overview")
+            if (treeViewParameters.SelectedNode.Text == "Overview")
                 TableModeOverview();
-            if (treeViewParameters.SelectedNode.Text.ToString() == "Overview of P Group")
+            if (treeViewParameters.SelectedNode.Text == "Overview of P Group")
                 TableModeOverviewP();
-            if (treeViewParameters.SelectedNode.Text.ToString() == "P0 - Function Selection")
+            if (treeViewParameters.SelectedNode.Text == "P0 - Function Selection")
                 TableModeOverviewPGroup("P0");
-            if (treeViewParameters.SelectedNode.Text.ToString() == "P1 - Control Parameters")
+            if (treeViewParameters.SelectedNode.Text == "P1 - Control Parameters")
                 TableModeOverviewPGroup("P1");
-            if (treeViewParameters.SelectedNode.Text.ToString() == "P2 - Position Control")
+            if (treeViewParameters.SelectedNode.Text == "P2 - Position Control")
                 TableModeOverviewPGroup("P2");
-            if (treeViewParameters.SelectedNode.Text.ToString() == "P3 - Speed Control")
+            if (treeViewParameters.SelectedNode.Text == "P3 - Speed Control")
                 TableModeOverviewPGroup("P3");
-            if (treeViewParameters.SelectedNode.Text.ToString() == "P4 - Torque Control")
+            if (treeViewParameters.SelectedNode.Text == "P4 - Torque Control")
                 TableModeOverviewPGroup("P4");
-            if (treeViewParameters.SelectedNode.Text.ToString() == "P5 - Signal Parameter Setting")
+            if (treeViewParameters.SelectedNode.Text == "P5 - Signal Parameter Setting")
                 TableModeOverviewPGroup("P5");
             // The U group header and its only child both show the same table, passed as "U" rather
             // than a "P" group name.
-            if (treeViewParameters.SelectedNode.Text.ToString() == "U Group Monitor State Contents" || treeViewParameters.SelectedNode.Text.ToString() == "U0 - Monitoring Mode")
+            if (treeViewParameters.SelectedNode.Text == "U Group Monitor State Contents" || treeViewParameters.SelectedNode.Text == "U0 - Monitoring Mode")
                 TableModeOverviewPGroup("U");
             // Selecting the root node shows the union of its subtopic lists, prefixed with
             // "P0-01". Keep this list in step with the "The Basic Parameters" and "Other Available
             // Parameters" lists below when codes are added or removed.
-            if (treeViewParameters.SelectedNode.Text.ToString() == "Position External Pulse")
+            if (treeViewParameters.SelectedNode.Text == "Position External Pulse")
                 TableModeMultipleSelection(new List<string> { "P0-01", "P2-00", "P2-02", "P2-03", "P5-10", "P2-01", "P5-24", "P5-28", "P5-00", "P5-36", "P5-04", "P5-22" });
             // Subtopic names such as "The Basic Parameters", "Filter" and "Other Available
             // Parameters" occur under several modes, so these checks also test the root node text.
             // Renaming a root node in a TreeView builder means changing every check that compares
             // against it here.
-            if (treeViewParameters.Nodes[0].Text.ToString() == "Position External Pulse" && treeViewParameters.SelectedNode.Text.ToString() == "The Basic Parameters")
+            if (treeViewParameters.Nodes[0].Text == "Position External Pulse" && treeViewParameters.SelectedNode.Text == "The Basic Parameters")
                 TableModeMultipleSelection(new List<string> { "P2-00", "P2-02", "P2-03", "P5-10" });
-            if (treeViewParameters.Nodes[0].Text.ToString() == "Position External Pulse" && treeViewParameters.SelectedNode.Text.ToString() == "Pulse Command")
+            if (treeViewParameters.Nodes[0].Text == "Position External Pulse" && treeViewParameters.SelectedNode.Text == "Pulse Command")
                 TableModeSingleSelection("P2-00");
-            if (treeViewParameters.Nodes[0].Text.ToString() == "Position External Pulse" && treeViewParameters.SelectedNode.Text.ToString() == "Electronic Gear Ratio")
+            if (treeViewParameters.Nodes[0].Text == "Position External Pulse" && treeViewParameters.SelectedNode.Text == "Electronic Gear Ratio")
                 TableModeMultipleSelection(new List<string> { "P2-02", "P2-03" });
-            if (treeViewParameters.Nodes[0].Text.ToString() == "Position External Pulse" && treeViewParameters.SelectedNode.Text.ToString() == "Other Available Parameters")
+            if (treeViewParameters.Nodes[0].Text == "Position External Pulse" && treeViewParameters.SelectedNode.Text == "Other Available Parameters")
                 TableModeMultipleSelection(new List<string> { "P2-01", "P5-24", "P5-28", "P5-00", "P5-36", "P5-04", "P5-22" });
-            if (treeViewParameters.Nodes[0].Text.ToString() == "Position External Pulse" && treeViewParameters.SelectedNode.Text.ToString() == "Command Filter")
+            if (treeViewParameters.Nodes[0].Text == "Position External Pulse" && treeViewParameters.SelectedNode.Text == "Command Filter")
                 TableModeSingleSelection("P2-01");
-            if (treeViewParameters.Nodes[0].Text.ToString() == "Position External Pulse" && treeViewParameters.SelectedNode.Text.ToString() == "Clear Error Pulse")
+            if (treeViewParameters.Nodes[0].Text == "Position External Pulse" && treeViewParameters.SelectedNode.Text == "Clear Error Pulse")
                 TableModeSingleSelection("P5-24");
-            if (treeViewParameters.Nodes[0].Text.ToString() == "Position External Pulse" && treeViewParameters.SelectedNode.Text.ToString() == "Positioning Finish")
+            if (treeViewParameters.Nodes[0].Text == "Position External Pulse" && treeViewParameters.SelectedNode.Text == "Positioning Finish")
                 TableModeMultipleSelection(new List<string> { "P5-28", "P5-00" });
-            if (treeViewParameters.Nodes[0].Text.ToString() == "Position External Pulse" && treeViewParameters.SelectedNode.Text.ToString() == "Positioning Near")
+            if (treeViewParameters.Nodes[0].Text == "Position External Pulse" && treeViewParameters.SelectedNode.Text == "Positioning Near")
                 TableModeMultipleSelection(new List<string> { "P5-36", "P5-04" });
-            if (treeViewParameters.Nodes[0].Text.ToString() == "Position External Pulse" && treeViewParameters.SelectedNode.Text.ToString() == "Prohibit Pulse")
+            if (treeViewParameters.Nodes[0].Text == "Position External Pulse" && treeViewParameters.SelectedNode.Text == "Prohibit Pulse")
                 TableModeSingleSelection("P5-22");
-            if (treeViewParameters.SelectedNode.Text.ToString() == "Position Internal Mode")
+            if (treeViewParameters.SelectedNode.Text == "Position Internal Mode")
                 TableModeMultipleSelection(new List<string> { "P0-01", "P2-10", "P5-25", "P5-22", "P5-21", "P5-10", "P2-94", "P2-95", "P2-96", "P5-17", "P5-18", "P5-19", "P5-24", "P5-28", "P5-00", "P5-36", "P5-04", "P2-97" });
-            if (treeViewParameters.Nodes[0].Text.ToString() == "Position Internal Mode" && treeViewParameters.SelectedNode.Text.ToString() == "The Basic Parameters")
+            if (treeViewParameters.Nodes[0].Text == "Position Internal Mode" && treeViewParameters.SelectedNode.Text == "The Basic Parameters")
                 TableModeMultipleSelection(new List<string> { "P2-10", "P5-25", "P5-22", "P5-21", "P5-10" });
-            if (treeViewParameters.Nodes[0].Text.ToString() == "Position Internal Mode" && treeViewParameters.SelectedNode.Text.ToString() == "Internal Position Mode")
+            if (treeViewParameters.Nodes[0].Text == "Position Internal Mode" && treeViewParameters.SelectedNode.Text == "Internal Position Mode")
                 TableModeSingleSelection("P2-10");
             // This topic has no parameter list, so the table is only emptied. The refresh and
             // read-only steps at the end still run on the empty table.
-            if (treeViewParameters.Nodes[0].Text.ToString() == "Position Internal Mode" && treeViewParameters.SelectedNode.Text.ToString() == "Position Parameters from Segment 1 to 16")
+            if (treeViewParameters.Nodes[0].Text == "Position Internal Mode" && treeViewParameters.SelectedNode.Text == "Position Parameters from Segment 1 to 16")
                 table.Rows.Clear();
-            if (treeViewParameters.Nodes[0].Text.ToString() == "Position Internal Mode" && treeViewParameters.SelectedNode.Text.ToString() == "Change Step /CHGSTP")
+            if (treeViewParameters.Nodes[0].Text == "Position Internal Mode" && treeViewParameters.SelectedNode.Text == "Change Step /CHGSTP")
                 TableModeSingleSelection("P5-25");
-            if (treeViewParameters.Nodes[0].Text.ToString() == "Position Internal Mode" && treeViewParameters.SelectedNode.Text.ToString() == "Pause Current Signal /INHIBIT")
+            if (treeViewParameters.Nodes[0].Text == "Position Internal Mode" && treeViewParameters.SelectedNode.Text == "Pause Current Signal /INHIBIT")
                 TableModeSingleSelection("P5-22");
-            if (treeViewParameters.Nodes[0].Text.ToString() == "Position Internal Mode" && treeViewParameters.SelectedNode.Text.ToString() == "Skip Current Signal /ZCLAMP")
+            if (treeViewParameters.Nodes[0].Text == "Position Internal Mode" && treeViewParameters.SelectedNode.Text == "Skip Current Signal /ZCLAMP")
                 TableModeSingleSelection("P5-21");
-            if (treeViewParameters.Nodes[0].Text.ToString() == "Position Internal Mode" && treeViewParameters.SelectedNode.Text.ToString() == "Other Available Parameters")
+            if (treeViewParameters.Nodes[0].Text == "Position Internal Mode" && treeViewParameters.SelectedNode.Text == "Other Available Parameters")
                 TableModeMultipleSelection(new List<string> { "P2-94", "P2-95", "P2-96", "P5-17", "P5-18", "P5-19", "P5-24", "P5-28", "P5-00", "P5-36", "P5-04", "P2-97" });
-            if (treeViewParameters.Nodes[0].Text.ToString() == "Position Internal Mode" && treeViewParameters.SelectedNode.Text.ToString() == "Find The Origin")
+            if (treeViewParameters.Nodes[0].Text == "Position Internal Mode" && treeViewParameters.SelectedNode.Text == "Find The Origin")
                 TableModeMultipleSelection(new List<string> { "P2-94", "P2-95", "P2-96", "P5-17", "P5-18", "P5-19" });
-            if (treeViewParameters.Nodes[0].Text.ToString() == "Position Internal Mode" && treeViewParameters.SelectedNode.Text.ToString() == "Pulse Error Clear")
+            if (treeViewParameters.Nodes[0].Text == "Position Internal Mode" && treeViewParameters.SelectedNode.Text == "Pulse Error Clear")
                 TableModeSingleSelection("P5-24");
-            if (treeViewParameters.Nodes[0].Text.ToString() == "Position Internal Mode" && treeViewParameters.SelectedNode.Text.ToString() == "Positioning Complete")
+            if (treeViewParameters.Nodes[0].Text == "Position Internal Mode" && treeViewParameters.SelectedNode.Text == "Positioning Complete")
                 TableModeMultipleSelection(new List<string> { "P5-28", "P5-00" });
-            if (treeViewParameters.Nodes[0].Text.ToString() == "Position Internal Mode" && treeViewParameters.SelectedNode.Text.ToString() == "Positioning Near")
+            if (treeViewParameters.Nodes[0].Text == "Position Internal Mode" && treeViewParameters.SelectedNode.Text == "Positioning Near")
                 TableModeMultipleSelection(new List<string> { "P5-36", "P5-04" });
-            if (treeViewParameters.Nodes[0].Text.ToString() == "Position Internal Mode" && treeViewParameters.SelectedNode.Text.ToString() == "Set Segment No. Through Communication")
+            if (treeViewParameters.Nodes[0].Text == "Position Internal Mode" && treeViewParameters.SelectedNode.Text == "Set Segment No. Through Communication")
                 TableModeSingleSelection("P2-97");
-            if (treeViewParameters.SelectedNode.Text.ToString() == "Speed Analog Voltage Control")
+            if (treeViewParameters.SelectedNode.Text == "Speed Analog Voltage Control")
                 TableModeMultipleSelection(new List<string> { "P0-01", "P3-00", "P5-10", "P5-11", "P5-21", "P5-01", "P5-29", "P5-03", "P4-02", "P4-03", "P0-07", "P4-04", "P4-05", "P5-15", "P5-16", "P5-32", "P3-05", "P3-06", "P3-07", "P3-08", "P3-10", "P5-17" });
-            if (treeViewParameters.Nodes[0].Text.ToString() == "Speed Analog Voltage Control" && treeViewParameters.SelectedNode.Text.ToString() == "The Basic Parameters")
+            if (treeViewParameters.Nodes[0].Text == "Speed Analog Voltage Control" && treeViewParameters.SelectedNode.Text == "The Basic Parameters")
                 TableModeMultipleSelection(new List<string> { "P3-00", "P5-10" });
-            if (treeViewParameters.Nodes[0].Text.ToString() == "Speed Analog Voltage Control" && treeViewParameters.SelectedNode.Text.ToString() == "Analog Value of Rated Speed")
+            if (treeViewParameters.Nodes[0].Text == "Speed Analog Voltage Control" && treeViewParameters.SelectedNode.Text == "Analog Value of Rated Speed")
                 TableModeSingleSelection("P3-00");
-            if (treeViewParameters.Nodes[0].Text.ToString() == "Speed Analog Voltage Control" && treeViewParameters.SelectedNode.Text.ToString() == "Other Available Parameters")
+            if (treeViewParameters.Nodes[0].Text == "Speed Analog Voltage Control" && treeViewParameters.SelectedNode.Text == "Other Available Parameters")
                 TableModeMultipleSelection(new List<string> { "P5-11", "P5-21", "P5-01", "P5-29", "P5-03", "P4-02", "P4-03", "P0-07", "P4-04", "P4-05", "P5-15", "P5-16", "P5-32", "P3-05", "P3-06", "P3-07", "P3-08", "P3-10", "P5-17" });
             // This topic also has no codes. Emptying the rows stops the previous topic's entries
             // from staying on screen.
-            if (treeViewParameters.Nodes[0].Text.ToString() == "Speed Analog Voltage Control" && treeViewParameters.SelectedNode.Text.ToString() == "Zero Drift Adjustment")
+            if (treeViewParameters.Nodes[0].Text == "Speed Analog Voltage Control" && treeViewParameters.SelectedNode.Text == "Zero Drift Adjustment")
                 table.Rows.Clear();
-            if (treeViewParameters.Nodes[0].Text.ToString() == "Speed Analog Voltage Control" && treeViewParameters.SelectedNode.Text.ToString() == "Proportion Action")
+            if (treeViewParameters.Nodes[0].Text == "Speed Analog Voltage Control" && treeViewParameters.SelectedNode.Text == "Proportion Action")
                 TableModeSingleSelection("P5-11");
-            if (treeViewParameters.Nodes[0].Text.ToString() == "Speed Analog Voltage Control" && treeViewParameters.SelectedNode.Text.ToString() == "Zero Clamp")
+            if (treeViewParameters.Nodes[0].Text == "Speed Analog Voltage Control" && treeViewParameters.SelectedNode.Text == "Zero Clamp")
                 TableModeMultipleSelection(new List<string> { "P5-21", "P5-01" });
-            if (treeViewParameters.Nodes[0].Text.ToString() == "Speed Analog Voltage Control" && treeViewParameters.SelectedNode.Text.ToString() == "Speed Coincidence Checking")
+            if (treeViewParameters.Nodes[0].Text == "Speed Analog Voltage Control" && treeViewParameters.SelectedNode.Text == "Speed Coincidence Checking")
                 TableModeMultipleSelection(new List<string> { "P5-29", "P5-03" });
             // "P5-15" is listed twice, so whatever TableModeMultipleSelection does with a repeated
             // code happens for this topic only. The same topic under the other speed modes lists
             // it once.
-            if (treeViewParameters.Nodes[0].Text.ToString() == "Speed Analog Voltage Control" && treeViewParameters.SelectedNode.Text.ToString() == "Torque Limit")
+            if (treeViewParameters.Nodes[0].Text == "Speed Analog Voltage Control" && treeViewParameters.SelectedNode.Text == "Torque Limit")
                 TableModeMultipleSelection(new List<string> { "P4-02", "P4-03", "P0-07", "P4-04", "P4-05", "P5-15", "P5-15", "P5-16", "P5-32" });
-            if (treeViewParameters.Nodes[0].Text.ToString() == "Speed Analog Voltage Control" && treeViewParameters.SelectedNode.Text.ToString() == "Soft Start")
+            if (treeViewParameters.Nodes[0].Text == "Speed Analog Voltage Control" && treeViewParameters.SelectedNode.Text == "Soft Start")
                 TableModeMultipleSelection(new List<string> { "P3-05", "P3-06" });
-            if (treeViewParameters.Nodes[0].Text.ToString() == "Speed Analog Voltage Control" && treeViewParameters.SelectedNode.Text.ToString() == "Filter")
+            if (treeViewParameters.Nodes[0].Text == "Speed Analog Voltage Control" && treeViewParameters.SelectedNode.Text == "Filter")
                 TableModeMultipleSelection(new List<string> { "P3-07", "P3-08" });
-            if (treeViewParameters.Nodes[0].Text.ToString() == "Speed Analog Voltage Control" && treeViewParameters.SelectedNode.Text.ToString() == "Death Area")
+            if (treeViewParameters.Nodes[0].Text == "Speed Analog Voltage Control" && treeViewParameters.SelectedNode.Text == "Death Area")
                 TableModeSingleSelection("P3-10");
-            if (treeViewParameters.Nodes[0].Text.ToString() == "Speed Analog Voltage Control" && treeViewParameters.SelectedNode.Text.ToString() == "Direction Switching")
+            if (treeViewParameters.Nodes[0].Text == "Speed Analog Voltage Control" && treeViewParameters.SelectedNode.Text == "Direction Switching")
                 TableModeSingleSelection("P5-17");
-            if (treeViewParameters.SelectedNode.Text.ToString() == "Speed Internal Control")
+            if (treeViewParameters.SelectedNode.Text == "Speed Internal Control")
                 TableModeMultipleSelection(new List<string> { "P0-01", "P5-10", "P3-01", "P3-02", "P3-03", "P5-17", "P5-18", "P5-19", "P5-11", "P5-21", "P5-01", "P5-29", "P5-03", "P4-02", "P4-03", "P1-07", "P4-04", "P4-05", "P5-15", "P5-16", "P5-32", "P3-05", "P3-06", "P3-07", "P3-08" });
-            if (treeViewParameters.Nodes[0].Text.ToString() == "Speed Internal Control" && treeViewParameters.SelectedNode.Text.ToString() == "The Basic Parameters")
+            if (treeViewParameters.Nodes[0].Text == "Speed Internal Control" && treeViewParameters.SelectedNode.Text == "The Basic Parameters")
                 TableModeMultipleSelection(new List<string> { "P5-10", "P3-01", "P3-02", "P3-03", "P5-17", "P5-18", "P5-19" });
-            if (treeViewParameters.Nodes[0].Text.ToString() == "Speed Internal Control" && treeViewParameters.SelectedNode.Text.ToString() == "Internal Speed")
+            if (treeViewParameters.Nodes[0].Text == "Speed Internal Control" && treeViewParameters.SelectedNode.Text == "Internal Speed")
                 TableModeMultipleSelection(new List<string> { "P3-01", "P3-02", "P3-03" });
-            if (treeViewParameters.Nodes[0].Text.ToString() == "Speed Internal Control" && treeViewParameters.SelectedNode.Text.ToString() == "Input Signal")
+            if (treeViewParameters.Nodes[0].Text == "Speed Internal Control" && treeViewParameters.SelectedNode.Text == "Input Signal")
                 TableModeMultipleSelection(new List<string> { "P5-17", "P5-18", "P5-19" });
-            if (treeViewParameters.Nodes[0].Text.ToString() == "Speed Internal Control" && treeViewParameters.SelectedNode.Text.ToString() == "Other Available Parameters")
+            if (treeViewParameters.Nodes[0].Text == "Speed Internal Control" && treeViewParameters.SelectedNode.Text == "Other Available Parameters")
                 TableModeMultipleSelection(new List<string> { "P5-11", "P5-21", "P5-01", "P5-29", "P5-03", "P4-02", "P4-03", "P1-07", "P4-04", "P4-05", "P5-15", "P5-16", "P5-32", "P3-05", "P3-06", "P3-07", "P3-08" });
-            if (treeViewParameters.Nodes[0].Text.ToString() == "Speed Internal Control" && treeViewParameters.SelectedNode.Text.ToString() == "Proportion Action")
+            if (treeViewParameters.Nodes[0].Text == "Speed Internal Control" && treeViewParameters.SelectedNode.Text == "Proportion Action")
                 TableModeSingleSelection("P5-11");
-            if (treeViewParameters.Nodes[0].Text.ToString() == "Speed Internal Control" && treeViewParameters.SelectedNode.Text.ToString() == "Zero Clamp")
+            if (treeViewParameters.Nodes[0].Text == "Speed Internal Control" && treeViewParameters.SelectedNode.Text == "Zero Clamp")
                 TableModeMultipleSelection(new List<string> { "P5-21", "P5-01" });
-            if (treeViewParameters.Nodes[0].Text.ToString() == "Speed Internal Control" && treeViewParameters.SelectedNode.Text.ToString() == "Speed Coincidence Checking")
+            if (treeViewParameters.Nodes[0].Text == "Speed Internal Control" && treeViewParameters.SelectedNode.Text == "Speed Coincidence Checking")
                 TableModeMultipleSelection(new List<string> { "P5-29", "P5-03" });
-            if (treeViewParameters.Nodes[0].Text.ToString() == "Speed Internal Control" && treeViewParameters.SelectedNode.Text.ToString() == "Torque Limit")
+            if (treeViewParameters.Nodes[0].Text == "Speed Internal Control" && treeViewParameters.SelectedNode.Text == "Torque Limit")
                 TableModeMultipleSelection(new List<string> { "P4-02", "P4-03", "P1-07", "P4-04", "P4-05", "P5-15", "P5-16", "P5-32" });
-            if (treeViewParameters.Nodes[0].Text.ToString() == "Speed Internal Control" && treeViewParameters.SelectedNode.Text.ToString() == "Soft Start")
+            if (treeViewParameters.Nodes[0].Text == "Speed Internal Control" && treeViewParameters.SelectedNode.Text == "Soft Start")
                 TableModeMultipleSelection(new List<string> { "P3-05", "P3-06" });
-            if (treeViewParameters.Nodes[0].Text.ToString() == "Speed Internal Control" && treeViewParameters.SelectedNode.Text.ToString() == "Filter")
+            if (treeViewParameters.Nodes[0].Text == "Speed Internal Control" && treeViewParameters.SelectedNode.Text == "Filter")
                 TableModeMultipleSelection(new List<string> { "P3-07", "P3-08" });
             // This list is the union of the "The Basic Parameters" and "Other Available
             // Parameters" lists for this mode, with "P0-01" in front.
-            if (treeViewParameters.SelectedNode.Text.ToString() == "Speed Pulse Control")
+            if (treeViewParameters.SelectedNode.Text == "Speed Pulse Control")
                 TableModeMultipleSelection(new List<string> { "P0-01", "P5-10", "P2-00", "P2-06", "P2-07", "P5-11", "P5-21", "P5-01", "P5-29", "P5-03", "P4-02", "P4-03", "P1-07", "P4-04", "P4-05", "P5-15", "P5-16", "P5-32", "P3-08" });
-            if (treeViewParameters.Nodes[0].Text.ToString() == "Speed Pulse Control" && treeViewParameters.SelectedNode.Text.ToString() == "The Basic Parameters")
+            if (treeViewParameters.Nodes[0].Text == "Speed Pulse Control" && treeViewParameters.SelectedNode.Text == "The Basic Parameters")
                 TableModeMultipleSelection(new List<string> { "P5-10", "P2-00", "P2-06", "P2-07" });
-            if (treeViewParameters.Nodes[0].Text.ToString() == "Speed Pulse Control" && treeViewParameters.SelectedNode.Text.ToString() == "Pulse Frequency Command")
+            if (treeViewParameters.Nodes[0].Text == "Speed Pulse Control" && treeViewParameters.SelectedNode.Text == "Pulse Frequency Command")
                 TableModeSingleSelection("P2-00");
-            if (treeViewParameters.Nodes[0].Text.ToString() == "Speed Pulse Control" && treeViewParameters.SelectedNode.Text.ToString() == "Command Pulse Frequency at Rated Speed")
+            if (treeViewParameters.Nodes[0].Text == "Speed Pulse Control" && treeViewParameters.SelectedNode.Text == "Command Pulse Frequency at Rated Speed")
                 TableModeSingleSelection("P2-06");
-            if (treeViewParameters.Nodes[0].Text.ToString() == "Speed Pulse Control" && treeViewParameters.SelectedNode.Text.ToString() == "Speed Command Pulse Filter Time")
+            if (treeViewParameters.Nodes[0].Text == "Speed Pulse Control" && treeViewParameters.SelectedNode.Text == "Speed Command Pulse Filter Time")
                 TableModeSingleSelection("P2-07");
-            if (treeViewParameters.Nodes[0].Text.ToString() == "Speed Pulse Control" && treeViewParameters.SelectedNode.Text.ToString() == "Other Available Parameters")
+            if (treeViewParameters.Nodes[0].Text == "Speed Pulse Control" && treeViewParameters.SelectedNode.Text == "Other Available Parameters")
                 TableModeMultipleSelection(new List<string> { "P5-11", "P5-21", "P5-01", "P5-29", "P5-03", "P4-02", "P4-03", "P1-07", "P4-04", "P4-05", "P5-15", "P5-16", "P5-32", "P3-08" });
-            if (treeViewParameters.Nodes[0].Text.ToString() == "Speed Pulse Control" && treeViewParameters.SelectedNode.Text.ToString() == "Proportion Action")
+            if (treeViewParameters.Nodes[0].Text == "Speed Pulse Control" && treeViewParameters.SelectedNode.Text == "Proportion Action")
                 TableModeSingleSelection("P5-11");
-            if (treeViewParameters.Nodes[0].Text.ToString() == "Speed Pulse Control" && treeViewParameters.SelectedNode.Text.ToString() == "Zero Clamp")
+            if (treeViewParameters.Nodes[0].Text == "Speed Pulse Control" && treeViewParameters.SelectedNode.Text == "Zero Clamp")
                 TableModeMultipleSelection(new List<string> { "P5-21", "P5-01" });
-            if (treeViewParameters.Nodes[0].Text.ToString() == "Speed Pulse Control" && treeViewParameters.SelectedNode.Text.ToString() == "Speed Coincidence Checking")
+            if (treeViewParameters.Nodes[0].Text == "Speed Pulse Control" && treeViewParameters.SelectedNode.Text == "Speed Coincidence Checking")
                 TableModeMultipleSelection(new List<string> { "P5-29", "P5-03" });
-            if (treeViewParameters.Nodes[0].Text.ToString() == "Speed Pulse Control" && treeViewParameters.SelectedNode.Text.ToString() == "Torque Limit")
+            if (treeViewParameters.Nodes[0].Text == "Speed Pulse Control" && treeViewParameters.SelectedNode.Text == "Torque Limit")
                 TableModeMultipleSelection(new List<string> { "P4-02", "P4-03", "P1-07", "P4-04", "P4-05", "P5-15", "P5-16", "P5-32" });
-            if (treeViewParameters.Nodes[0].Text.ToString() == "Speed Pulse Control" && treeViewParameters.SelectedNode.Text.ToString() == "Filter")
+            if (treeViewParameters.Nodes[0].Text == "Speed Pulse Control" && treeViewParameters.SelectedNode.Text == "Filter")
                 TableModeSingleSelection("P3-08");
             // Subtopic texts such as "The Analog Value of Rated Torque", "Speed Limit", "Dead
             // Area" and "Direction Selection /SPD-D" must match exactly the node texts given to
             // this mode's tree, or nothing is shown for them.
-            if (treeViewParameters.SelectedNode.Text.ToString() == "Torque Analog Voltage Control")
+            if (treeViewParameters.SelectedNode.Text == "Torque Analog Voltage Control")
                 TableModeMultipleSelection(new List<string> { "P0-01", "P4-00", "P5-10", "P4-01", "P4-07", "P3-09", "P0-08", "P5-33", "P4-10", "P5-17" });
-            if (treeViewParameters.Nodes[0].Text.ToString() == "Torque Analog Voltage Control" && treeViewParameters.SelectedNode.Text.ToString() == "The Basic Parameters")
+            if (treeViewParameters.Nodes[0].Text == "Torque Analog Voltage Control" && treeViewParameters.SelectedNode.Text == "The Basic Parameters")
                 TableModeMultipleSelection(new List<string> { "P4-00", "P5-10" });
-            if (treeViewParameters.Nodes[0].Text.ToString() == "Torque Analog Voltage Control" && treeViewParameters.SelectedNode.Text.ToString() == "The Analog Value of Rated Torque")
+            if (treeViewParameters.Nodes[0].Text == "Torque Analog Voltage Control" && treeViewParameters.SelectedNode.Text == "The Analog Value of Rated Torque")
                 TableModeSingleSelection("P4-00");
-            if (treeViewParameters.Nodes[0].Text.ToString() == "Torque Analog Voltage Control" && treeViewParameters.SelectedNode.Text.ToString() == "Other Available Parameters")
+            if (treeViewParameters.Nodes[0].Text == "Torque Analog Voltage Control" && treeViewParameters.SelectedNode.Text == "Other Available Parameters")
                 TableModeMultipleSelection(new List<string> { "P4-01", "P4-07", "P3-09", "P0-08", "P5-33", "P4-10", "P5-17" });
-            if (treeViewParameters.Nodes[0].Text.ToString() == "Torque Analog Voltage Control" && treeViewParameters.SelectedNode.Text.ToString() == "Zero Drift Adjustment")
+            if (treeViewParameters.Nodes[0].Text == "Torque Analog Voltage Control" && treeViewParameters.SelectedNode.Text == "Zero Drift Adjustment")
                 table.Rows.Clear();
-            if (treeViewParameters.Nodes[0].Text.ToString() == "Torque Analog Voltage Control" && treeViewParameters.SelectedNode.Text.ToString() == "Filter")
+            if (treeViewParameters.Nodes[0].Text == "Torque Analog Voltage Control" && treeViewParameters.SelectedNode.Text == "Filter")
                 TableModeSingleSelection("P4-01");
-            if (treeViewParameters.Nodes[0].Text.ToString() == "Torque Analog Voltage Control" && treeViewParameters.SelectedNode.Text.ToString() == "Speed Limit")
+            if (treeViewParameters.Nodes[0].Text == "Torque Analog Voltage Control" && treeViewParameters.SelectedNode.Text == "Speed Limit")
                 TableModeMultipleSelection(new List<string> { "P4-07", "P3-09", "P0-08", "P5-33" });
-            if (treeViewParameters.Nodes[0].Text.ToString() == "Torque Analog Voltage Control" && treeViewParameters.SelectedNode.Text.ToString() == "Dead Area")
+            if (treeViewParameters.Nodes[0].Text == "Torque Analog Voltage Control" && treeViewParameters.SelectedNode.Text == "Dead Area")
                 TableModeSingleSelection("P4-10");
-            if (treeViewParameters.Nodes[0].Text.ToString() == "Torque Analog Voltage Control" && treeViewParameters.SelectedNode.Text.ToString() == "Direction Selection /SPD-D")
+            if (treeViewParameters.Nodes[0].Text == "Torque Analog Voltage Control" && treeViewParameters.SelectedNode.Text == "Direction Selection /SPD-D")
                 TableModeSingleSelection("P5-17");
-            if (treeViewParameters.SelectedNode.Text.ToString() == "Torque Internal Control")
+            if (treeViewParameters.SelectedNode.Text == "Torque Internal Control")
                 TableModeMultipleSelection(new List<string> { "P0-01", "P5-10", "P4-09", "P4-01", "P4-07", "P3-09", "P0-08", "P5-33", "P5-17" });
-            if (treeViewParameters.Nodes[0].Text.ToString() == "Torque Internal Control" && treeViewParameters.SelectedNode.Text.ToString() == "The Basic Parameters")
+            if (treeViewParameters.Nodes[0].Text == "Torque Internal Control" && treeViewParameters.SelectedNode.Text == "The Basic Parameters")
                 TableModeMultipleSelection(new List<string> { "P5-10", "P4-09" });
-            if (treeViewParameters.Nodes[0].Text.ToString() == "Torque Internal Control" && treeViewParameters.SelectedNode.Text.ToString() == "Internal Torque Command")
+            if (treeViewParameters.Nodes[0].Text == "Torque Internal Control" && treeViewParameters.SelectedNode.Text == "Internal Torque Command")
                 TableModeSingleSelection("P4-09");
-            if (treeViewParameters.Nodes[0].Text.ToString() == "Torque Internal Control" && treeViewParameters.SelectedNode.Text.ToString() == "Other Available Parameters")
+            if (treeViewParameters.Nodes[0].Text == "Torque Internal Control" && treeViewParameters.SelectedNode.Text == "Other Available Parameters")
                 TableModeMultipleSelection(new List<string> { "P4-01", "P4-07", "P3-09", "P0-08", "P5-33", "P5-17" });
-            if (treeViewParameters.Nodes[0].Text.ToString() == "Torque Internal Control" && treeViewParameters.SelectedNode.Text.ToString() == "Filter")
+            if (treeViewParameters.Nodes[0].Text == "Torque Internal Control" && treeViewParameters.SelectedNode.Text == "Filter")
                 TableModeSingleSelection("P4-01");
-            if (treeViewParameters.Nodes[0].Text.ToString() == "Torque Internal Control" && treeViewParameters.SelectedNode.Text.ToString() == "Speed Limit")
+            if (treeViewParameters.Nodes[0].Text == "Torque Internal Control" && treeViewParameters.SelectedNode.Text == "Speed Limit")
                 TableModeMultipleSelection(new List<string> { "P4-07", "P3-09", "P0-08", "P5-33" });
-            if (treeViewParameters.Nodes[0].Text.ToString() == "Torque Internal Control" && treeViewParameters.SelectedNode.Text.ToString() == "Direction Selection /SPD-D")
+            if (treeViewParameters.Nodes[0].Text == "Torque Internal Control" && treeViewParameters.SelectedNode.Text == "Direction Selection /SPD-D")
                 TableModeSingleSelection("P5-17");
 
             // Values are read from the drive only after the table rows are built and only while

@@ -418,8 +418,8 @@ namespace MilaNor
         {
             try
             {
-                // Character 13 is Enter; all other keys are ignored here.
-                if (e.KeyChar == (char)13) //enter (search)
+                // All keys but Enter are ignored here.
+                if (e.KeyChar == (char)Keys.Enter) //enter (search)
                 {
                     // Pressing Enter again with the same term moves to the next match not yet
                     // visited. Once every match is visited, further Enters select nothing until
@@ -487,7 +487,6 @@ namespace MilaNor
             // back to 100/0.
             TableLayoutColumnStyleCollection columns = tableLayoutPanel1.ColumnStyles;
             columns[0].SizeType = SizeType.Percent;
-            columns[0].SizeType = SizeType.Percent;
             columns[0].Width = 60;
             columns[1].Width = 40;
             if (tabControl2.SelectedTab != tabPageAlarm) tabControl2.SelectedTab = tabPageAlarm;
@@ -511,7 +510,6 @@ namespace MilaNor
         {
             // A width of 0 hides the alarm panel without removing it from the layout.
             TableLayoutColumnStyleCollection columns = tableLayoutPanel1.ColumnStyles;
-            columns[0].SizeType = SizeType.Percent;
             columns[0].SizeType = SizeType.Percent;
             columns[0].Width = 100;
             columns[1].Width = 0;

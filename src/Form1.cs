@@ -189,7 +189,6 @@ namespace MilaNor
             // connection dialog opens. The same sizing is applied when the form loads.
             TableLayoutColumnStyleCollection styles = tableLayoutPanel1.ColumnStyles;
             styles[0].SizeType = SizeType.Percent;
-            styles[0].SizeType = SizeType.Percent;
             styles[0].Width = 100;
             styles[1].Width = 0;
 
@@ -871,7 +870,7 @@ namespace MilaNor
         public byte[] CalculateCRC(byte[] frame)
         {
             byte[] crc = new byte[2];
-            UInt16 w = (ushort)0xFFFF;
+            UInt16 w = 0xFFFF;
             Char shift;
             // A frame shorter than two bytes gives a count of zero or less, so the loop does not
             // run and the initial 0xFFFF is returned unchanged.
@@ -886,7 +885,7 @@ namespace MilaNor
                     w = (UInt16)((w >> 1) & 0x7fff);
                     if (shift == 1)
                     {
-                        w ^= (UInt16)0xA001;
+                        w ^= 0xA001;
                     }
                 }
             }
@@ -996,7 +995,6 @@ namespace MilaNor
              // Starts with the second layout column collapsed, matching the layout applied when
              // the connection dialog opens.
              TableLayoutColumnStyleCollection styles = tableLayoutPanel1.ColumnStyles;
-            styles[0].SizeType = SizeType.Percent;
             styles[0].SizeType = SizeType.Percent;
             styles[0].Width = 100;
             styles[1].Width = 0;

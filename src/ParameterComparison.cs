@@ -227,7 +227,7 @@ namespace MilaNor
                     // strings, so "5" and "05" count as different.
                     if (!key1.Contains("U") && key1 == key2)
                     {
-                        if (originalBuffer[key1].ToString() != comparativeBuffer[key2].ToString())
+                        if (originalBuffer[key1] != comparativeBuffer[key2])
                         {
                             // Every key that reaches this line must exist in parent.dictionary.
                             // Element 1 of its entry fills the Name column.
@@ -527,7 +527,7 @@ namespace MilaNor
                 {
                     if (openFileDialog1.ShowDialog() == DialogResult.OK)
                     {
-                        path = openFileDialog1.FileName.ToString();
+                        path = openFileDialog1.FileName;
                     }
                     else
                     {
