@@ -237,8 +237,8 @@ namespace MilaNor
             // Reads one register at 0x0F00. The two data bytes are turned into the four-character
             // code that CheckMotorCode matches against.
             byte[] received = parent.ReadFromDriver(parent.station, 0x03, 0x0F, 0x00, 0x00, 0x01);
-            byte[] modelMotorA = parent.SingleReadReceived(received);
-            CheckMotorCode(parent.CombineBytesToString(modelMotorA[0], modelMotorA[1]));
+            byte[] motorCode = parent.SingleReadReceived(received);
+            CheckMotorCode(parent.CombineBytesToString(motorCode[0], motorCode[1]));
         }
 
         private void buttonDisconnect_Click(object sender, EventArgs e)

@@ -82,20 +82,20 @@ namespace MilaNor
                     loadedValues[key] = CombineBytesToInt(reply[0], reply[1]).ToString("D2").Insert((CombineBytesToInt(reply[0], reply[1])).ToString("D2").Length - 1, ".");
                 else if (key == "U-19" || key == "U-20")
                 {
-                    int existingValue = CombineBytesToInt(reply[0], reply[1]);
+                    int rawValue = CombineBytesToInt(reply[0], reply[1]);
                     // The same rule applies as for the signed group: above 9999 the word is taken
                     // as negative. The value is then divided by 100. For example, 65436 becomes
                     // -1.00, and 1234 becomes 12.34.
-                    if (existingValue > 9999)
+                    if (rawValue > 9999)
                     {
                         // The en-GB culture fixes the decimal separator as a point, whatever the
                         // machine locale is.
-                        loadedValues[key] = (((Convert.ToDouble(existingValue - 65536)) / 100.00).ToString("F2",
+                        loadedValues[key] = (((Convert.ToDouble(rawValue - 65536)) / 100.00).ToString("F2",
                                                     System.Globalization.CultureInfo.CreateSpecificCulture("en-GB")));
                     }
                     else
                     {
-                        loadedValues[key] = (((Convert.ToDouble(existingValue) / 100.00).ToString("F2",
+                        loadedValues[key] = (((Convert.ToDouble(rawValue) / 100.00).ToString("F2",
                                                     System.Globalization.CultureInfo.CreateSpecificCulture("en-GB"))));
                     }
                 }                
@@ -223,15 +223,15 @@ namespace MilaNor
                     loadedValues[key] = CombineBytesToInt(reply[0], reply[1]).ToString("D2").Insert((CombineBytesToInt(reply[0], reply[1])).ToString("D2").Length - 1, ".");
                 else if (key == "U-19" || key == "U-20")
                 {
-                    int existingValue = CombineBytesToInt(reply[0], reply[1]);
-                    if (existingValue > 9999)
+                    int rawValue = CombineBytesToInt(reply[0], reply[1]);
+                    if (rawValue > 9999)
                     {
-                        loadedValues[key] = (((Convert.ToDouble(existingValue - 65536)) / 100.00).ToString("F2",
+                        loadedValues[key] = (((Convert.ToDouble(rawValue - 65536)) / 100.00).ToString("F2",
                                                     System.Globalization.CultureInfo.CreateSpecificCulture("en-GB")));
                     }
                     else
                     {
-                        loadedValues[key] = (((Convert.ToDouble(existingValue) / 100.00).ToString("F2",
+                        loadedValues[key] = (((Convert.ToDouble(rawValue) / 100.00).ToString("F2",
                                                     System.Globalization.CultureInfo.CreateSpecificCulture("en-GB"))));
                     }
                 }
@@ -386,15 +386,15 @@ namespace MilaNor
                     row.Cells[6].Value = CombineBytesToInt(reply[0], reply[1]).ToString("D2").Insert((CombineBytesToInt(reply[0], reply[1])).ToString("D2").Length - 1, ".");
                 else if (row.Cells[0].Value.ToString() == "U-19" || row.Cells[0].Value.ToString() == "U-20")
                 {
-                    int existingValue = CombineBytesToInt(reply[0], reply[1]);
-                    if(existingValue > 9999)
+                    int rawValue = CombineBytesToInt(reply[0], reply[1]);
+                    if(rawValue > 9999)
                     {
-                        row.Cells[6].Value = (((Convert.ToDouble(existingValue - 65536)) / 100.00).ToString("F2",
+                        row.Cells[6].Value = (((Convert.ToDouble(rawValue - 65536)) / 100.00).ToString("F2",
                                                     System.Globalization.CultureInfo.CreateSpecificCulture("en-GB")));
                     }
                     else
                     {
-                        row.Cells[6].Value = (((Convert.ToDouble(existingValue) / 100.00).ToString("F2",
+                        row.Cells[6].Value = (((Convert.ToDouble(rawValue) / 100.00).ToString("F2",
                                                     System.Globalization.CultureInfo.CreateSpecificCulture("en-GB"))));
                     }
                     

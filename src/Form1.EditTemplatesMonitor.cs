@@ -148,7 +148,7 @@ namespace MilaNor
                     if (save.ShowDialog() == DialogResult.OK)
                     {
                         StreamWriter sw = new StreamWriter(save.FileName);
-                        ReadAllParameters(ref sw);
+                        WriteTemplate(ref sw);
                         MessageBox.Show(this, "Template file has been successfully saved.", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }
                     else
@@ -165,7 +165,7 @@ namespace MilaNor
             }
         }
 
-        private void ReadAllParameters(ref StreamWriter sw)
+        private void WriteTemplate(ref StreamWriter sw)
         {
             foreach (string x in dictionary.Keys)
             {
@@ -205,7 +205,7 @@ namespace MilaNor
                 try
                 {
                     // Each template line is expected as "KEY: VALUE", as written by
-                    // ReadAllParameters. The key is taken before the first ':' and the value after
+                    // WriteTemplate. The key is taken before the first ':' and the value after
                     // the first space. A line without a space, a value that is not a number or an
                     // unreadable file is reported below and ends the load.
                     string[] lines = System.IO.File.ReadAllLines(fileName);
@@ -431,17 +431,17 @@ namespace MilaNor
                 return CombineBytesToInt(u1, u2).ToString("D2").Insert(CombineBytesToInt(u1, u2).ToString("D2").Length - 1, ".");
             else if (key == "U-19" || key == "U-20")
             {
-                int returnedInt = CombineBytesToInt(u1, u2);
-                if (returnedInt > 9999)
+                int rawValue = CombineBytesToInt(u1, u2);
+                if (rawValue > 9999)
                 {
                     // Analog inputs are signed hundredths of a volt. For example, 65336 becomes
                     // -200, shown as "-2.00". The en-GB culture forces a '.' decimal separator
                     // whatever the machine's locale is.
-                    return (Convert.ToDouble((returnedInt - 65536)) / 100).ToString("F2", System.Globalization.CultureInfo.CreateSpecificCulture("en-GB"));
+                    return (Convert.ToDouble((rawValue - 65536)) / 100).ToString("F2", System.Globalization.CultureInfo.CreateSpecificCulture("en-GB"));
                 }
                 else
                 {
-                    return (Convert.ToDouble(returnedInt) / 100).ToString("F2", System.Globalization.CultureInfo.CreateSpecificCulture("en-GB"));
+                    return (Convert.ToDouble(rawValue) / 100).ToString("F2", System.Globalization.CultureInfo.CreateSpecificCulture("en-GB"));
                 }
             }
             else

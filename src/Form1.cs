@@ -215,15 +215,15 @@ namespace MilaNor
         /// <returns></returns>
         internal byte[] GetHexValues(string code, string value)
         {
-            byte[] xFrame = new byte[2];
+            byte[] dataBytes = new byte[2];
             
                     // P2-94 carries a single hex byte. It goes in the low position and the high
                     // byte is forced to zero, e.g. "3F" becomes 00 3F. A value above FF throws an
                     // OverflowException.
                     if (code == "P2-94") //only hexadecimal parameter
                     {
-                xFrame[0] = 0x00;
-                xFrame[1] = Convert.ToByte(value,16);
+                dataBytes[0] = 0x00;
+                dataBytes[1] = Convert.ToByte(value,16);
                     }
                     else if (code== "P4-09" || code == "P3-01" || code == "P3-02" || code == "P3-03" || code == "P2-11" || code == "P2-12") //signed numbers
                     {
@@ -234,7 +234,7 @@ namespace MilaNor
                             string hex = word.ToString("X4");
                             for (int i = 0; i < 4; i += 2)
                             {
-                                xFrame[i / 2] = Convert.ToByte(hex.Substring(i, 2), 16);
+                                dataBytes[i / 2] = Convert.ToByte(hex.Substring(i, 2), 16);
                             }
                         }
                         else
@@ -245,7 +245,7 @@ namespace MilaNor
                             string hex = word.ToString("X4");
                             for (int i = 0; i < 4; i += 2)
                             {
-                                xFrame[i / 2] = Convert.ToByte(hex.Substring(i, 2), 16);
+                                dataBytes[i / 2] = Convert.ToByte(hex.Substring(i, 2), 16);
                             }
                         }
                     }
@@ -253,7 +253,7 @@ namespace MilaNor
                     {
                         for (int i = 0; i < 4; i += 2)
                         {
-                            xFrame[i / 2] = Convert.ToByte(value.Substring(i, 2), 16);
+                            dataBytes[i / 2] = Convert.ToByte(value.Substring(i, 2), 16);
                         }
                     }
                     else // 16-bit numbers 
@@ -274,12 +274,12 @@ namespace MilaNor
                                 // split then uses those.
                                 for (int i = 0; i < 4; i += 2)
                                 {
-                                    xFrame[i / 2] = Convert.ToByte(temp.Substring(i, 2), 16);
+                                    dataBytes[i / 2] = Convert.ToByte(temp.Substring(i, 2), 16);
                                 }
                     
                     }
 
-            return xFrame;
+            return dataBytes;
         }
 
         /// <summary>

@@ -36,7 +36,7 @@ namespace MilaNor
 
         private void comboBoxOriginal_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // This header is also written as the CSV header by ReadAllParameters, so the export
+            // This header is also written as the CSV header by WriteCsv, so the export
             // names the source of each column.
             table.Columns[2].HeaderText = "Original Data (" + comboBoxOriginal.SelectedItem.ToString() + ")";
 
@@ -589,9 +589,9 @@ namespace MilaNor
                 if (saveFileDialog.ShowDialog() == DialogResult.OK)
                 {
                     // A StreamWriter built from a path alone replaces any existing file and writes
-                    // UTF-8. ReadAllParameters closes it.
+                    // UTF-8. WriteCsv closes it.
                     StreamWriter streamWriter = new StreamWriter(saveFileDialog.FileName);
-                    ReadAllParameters(ref streamWriter);
+                    WriteCsv(ref streamWriter);
 
                     MessageBox.Show(this, "Data have been successfully exported.", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
@@ -611,7 +611,7 @@ namespace MilaNor
         /// Writes one header line and one line per table row, with fields joined by commas. It
         /// closes the writer it is given, so the caller must not use that writer afterwards.
         /// </summary>
-        private void ReadAllParameters(ref StreamWriter sw)
+        private void WriteCsv(ref StreamWriter sw)
         {
             sw.WriteLine(table.Columns[0].HeaderText + "," + table.Columns[1].HeaderText + "," + table.Columns[2].HeaderText + "," + table.Columns[3].HeaderText);
 
