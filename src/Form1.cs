@@ -418,6 +418,10 @@ namespace MilaNor
                     address[0] = 0x00;
                     address[1] = 0x0A;
                     break;
+                case "P0-16":
+                    address[0] = 0x00;
+                    address[1] = 0x10;
+                    break;
                 case "P1-00":
                     address[0] = 0x01;
                     address[1] = 0x00;

@@ -154,11 +154,14 @@ namespace MilaNor.Tests
                 App.Connect(form, drive);
                 Edit(form, "P1-00", "150");
                 Edit(form, "P3-01", "-250");
+                Edit(form, "P0-16", "1");
                 var write = new WriteBuffer(form);
                 write.Show();
                 App.Call(write, "buttonWrite_Click");
                 Assert.Equal(150, App.Register(form, 0x0100));
                 Assert.Equal(65536 - 250, App.Register(form, 0x0301));
+                Assert.Equal(1, App.Register(form, 0x0010));   // P0-16, not P0-00 at 0x0000
+                Assert.Equal(0, App.Register(form, 0x0000));
                 Assert.Empty(form.writeBuffer);
                 Assert.Equal("-250", App.Row(form.table, "P3-01").Cells[6].Value);
                 Assert.Equal(Color.White, App.Row(form.table, "P1-00").DefaultCellStyle.BackColor);
