@@ -26,9 +26,9 @@ namespace MilaNor
             foreach (string key in dictionary.Keys)
             {
                 byte[] requestAddress = GetModbusAddress(key);
-                byte[] request = ReadFromDriver(station, 0x03, requestAddress[0], requestAddress[1],
+                byte[] received = ReadFromDriver(station, 0x03, requestAddress[0], requestAddress[1],
                         0x00, 0x01);
-                byte[] reply = SingleReadReceived(request);
+                byte[] reply = SingleReadReceived(received);
 
                 // Parameters where value is saved into decimal place
                 if (key == "P4-09" || key == "P3-01" || key == "P3-02" || key == "P3-03" ||
@@ -180,9 +180,9 @@ namespace MilaNor
             foreach (string key in writeBuffer.Keys)
             {
                 byte[] requestAddress = GetModbusAddress(key);
-                byte[] request = ReadFromDriver(station, 0x03, requestAddress[0], requestAddress[1],
+                byte[] received = ReadFromDriver(station, 0x03, requestAddress[0], requestAddress[1],
                         0x00, 0x01);
-                byte[] reply = SingleReadReceived(request);
+                byte[] reply = SingleReadReceived(received);
 
                 // Parameters where value is saved into decimal place
                 if (key == "P4-09" || key == "P3-01" || key == "P3-02" || key == "P3-03" ||
@@ -338,9 +338,9 @@ namespace MilaNor
             {
                 // Read from each parameter from driver
                 byte[] requestAddress = GetModbusAddress(row.Cells[0].Value.ToString());
-                byte[] request = ReadFromDriver(station, 0x03, requestAddress[0], requestAddress[1],
+                byte[] received = ReadFromDriver(station, 0x03, requestAddress[0], requestAddress[1],
                         0x00, 0x01);
-                byte[] reply = SingleReadReceived(request);
+                byte[] reply = SingleReadReceived(received);
 
                 // Parameters where value is saved into decimal place
                 if (row.Cells[0].Value.ToString() == "P4-09" || row.Cells[0].Value.ToString() == "P3-01" || 

@@ -167,12 +167,12 @@ namespace MilaNor
 
         private void WriteTemplate(ref StreamWriter sw)
         {
-            foreach (string x in dictionary.Keys)
+            foreach (string code in dictionary.Keys)
             {
                 // Keys starting with "U" are monitor readings, not settable parameters, so they
                 // are left out of the template.
-                if (!x.StartsWith("U"))
-                    sw.WriteLine(string.Concat(new string[] { x, ": ", this.loadedValues[x] }));
+                if (!code.StartsWith("U"))
+                    sw.WriteLine(string.Concat(new string[] { code, ": ", this.loadedValues[code] }));
             }
             // The writer is closed here, so the caller's StreamWriter cannot be used after this
             // call.
@@ -218,8 +218,8 @@ namespace MilaNor
                     foreach (string key in writeBuffer.Keys)
                     {
                         byte[] modbusAddress = GetModbusAddress(key);
-                        byte[] returnValues = GetHexValues(key, writeBuffer[key]);
-                        ReadFromDriver(station, 0x06, modbusAddress[0], modbusAddress[1], returnValues[0], returnValues[1]);
+                        byte[] dataBytes = GetHexValues(key, writeBuffer[key]);
+                        ReadFromDriver(station, 0x06, modbusAddress[0], modbusAddress[1], dataBytes[0], dataBytes[1]);
                     }
                 }
                 catch (Exception ex)
@@ -520,19 +520,19 @@ namespace MilaNor
                 // Both loops start at reply byte 4 and step by 2, matching the fixed byte
                 // positions used in InitializeInputOutputSignalTable. The tables must therefore
                 // have been built by that method first.
-                int inputCount = 4;
-                int outputCount = 4;
+                int inputIndex = 4;
+                int outputIndex = 4;
 
                 foreach (DataGridViewRow row in inputStateTable.Rows)
                 {
-                    row.Cells[1].Value = ReturnInputValue(inputStates[inputCount]);
-                    inputCount += 2;
+                    row.Cells[1].Value = ReturnInputValue(inputStates[inputIndex]);
+                    inputIndex += 2;
                 }
 
                 foreach (DataGridViewRow row in outputStateTable.Rows)
                 {
-                    row.Cells[1].Value = ReturnOutputValue(outputStates[outputCount]);
-                    outputCount += 2;
+                    row.Cells[1].Value = ReturnOutputValue(outputStates[outputIndex]);
+                    outputIndex += 2;
 
                     if (row.Cells[1].Value.ToString() != "None")
                         row.DefaultCellStyle.BackColor = Color.LightGreen;
@@ -643,9 +643,9 @@ namespace MilaNor
                 alarmInfo.Clear();
                 FillAlarmInfo();
                 tableAlarms.Rows.Clear();
-                foreach (string x in alarmInfo.Keys)
+                foreach (string code in alarmInfo.Keys)
                 {
-                    tableAlarms.Rows.Add(new object[] { x, alarmInfo[x] });
+                    tableAlarms.Rows.Add(new object[] { code, alarmInfo[code] });
                 }
                 // The row for the alarm that is active right now is highlighted among all known
                 // alarms.

@@ -265,8 +265,8 @@ namespace MilaNor
                         if (value.Contains("."))
                             value = value.Replace(".", "");
 
-                                int x = Convert.ToInt32(value);
-                                string temp = x.ToString("X4");
+                                int word = Convert.ToInt32(value);
+                                string hex = word.ToString("X4");
 
                                 // Values above 65535 produce more than four hex digits, and only
                                 // the leading four are taken. Negative values throw, because "X4"
@@ -274,7 +274,7 @@ namespace MilaNor
                                 // split then uses those.
                                 for (int i = 0; i < 4; i += 2)
                                 {
-                                    dataBytes[i / 2] = Convert.ToByte(temp.Substring(i, 2), 16);
+                                    dataBytes[i / 2] = Convert.ToByte(hex.Substring(i, 2), 16);
                                 }
                     
                     }

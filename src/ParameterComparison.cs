@@ -514,20 +514,20 @@ namespace MilaNor
             try
             {
                 //Selecting and opening a file
-                OpenFileDialog openFileDialog1 = new OpenFileDialog();
-                openFileDialog1.Filter = "SDT File|*.sdt";
-                openFileDialog1.Title = "Select a Template File";
-                openFileDialog1.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
-                openFileDialog1.RestoreDirectory = true;
+                OpenFileDialog openFileDialog = new OpenFileDialog();
+                openFileDialog.Filter = "SDT File|*.sdt";
+                openFileDialog.Title = "Select a Template File";
+                openFileDialog.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
+                openFileDialog.RestoreDirectory = true;
 
                 string path = "";
                 // The dialog has its own catch, so dialog failures show the exception text while
                 // read failures get the generic message below.
                 try
                 {
-                    if (openFileDialog1.ShowDialog() == DialogResult.OK)
+                    if (openFileDialog.ShowDialog() == DialogResult.OK)
                     {
-                        path = openFileDialog1.FileName;
+                        path = openFileDialog.FileName;
                     }
                     else
                     {
@@ -548,14 +548,14 @@ namespace MilaNor
                 string[] lines = File.ReadAllLines(path);
                 fileBuffer.Clear();
 
-                foreach (string l in lines)
+                foreach (string line in lines)
                 {
                     // Each line is split twice: the key is the text before the first colon and the
                     // value is the second space-separated token. For "P0-01: 5" that gives key
                     // "P0-01" and value "5". For "P0-01: 5 0" the trailing "0" is dropped. A line
                     // with no space throws, and the outer catch reports it. Lines read before that
                     // point stay in fileBuffer.
-                    fileBuffer[l.Split(':')[0]] = l.Split(' ')[1];
+                    fileBuffer[line.Split(':')[0]] = line.Split(' ')[1];
                 }
 
                 this.Cursor = Cursors.Default;

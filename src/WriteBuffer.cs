@@ -34,8 +34,8 @@ namespace MilaNor
                 foreach (string key in parent.writeBuffer.Keys)
                 {
                     byte[] modbusAddress = parent.GetModbusAddress(key);
-                    byte[] returnValues = parent.GetHexValues(key, parent.writeBuffer[key]);
-                    parent.ReadFromDriver(parent.station, 0x06, modbusAddress[0], modbusAddress[1], returnValues[0], returnValues[1]);
+                    byte[] dataBytes = parent.GetHexValues(key, parent.writeBuffer[key]);
+                    parent.ReadFromDriver(parent.station, 0x06, modbusAddress[0], modbusAddress[1], dataBytes[0], dataBytes[1]);
                 }
                 parent.PopulateTable(parent.writeBuffer);
                 // The read-back column shows what the drive holds now.
