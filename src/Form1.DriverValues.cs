@@ -40,9 +40,7 @@ namespace MilaNor
                     // positive reading of 10000 or more would be shown as negative.
                     if (CombineBytesToInt(reply[0], reply[1]) > 9999)
                     {
-                        // Math.Pow returns a double, so the difference is cast back to int before
-                        // it is formatted.
-                        loadedValues[key] = ((int)(CombineBytesToInt(reply[0], reply[1]) - Math.Pow(2, 16))).ToString();
+                        loadedValues[key] = (CombineBytesToInt(reply[0], reply[1]) - 65536).ToString();
                     }
                     else
                         loadedValues[key] = CombineBytesToInt(reply[0], reply[1]).ToString();
@@ -191,7 +189,7 @@ namespace MilaNor
                 {
                     if (CombineBytesToInt(reply[0], reply[1]) > 9999)
                     {
-                        loadedValues[key] = ((int)(CombineBytesToInt(reply[0], reply[1]) - Math.Pow(2, 16))).ToString();
+                        loadedValues[key] = (CombineBytesToInt(reply[0], reply[1]) - 65536).ToString();
                     }
                     else
                         loadedValues[key] = CombineBytesToInt(reply[0], reply[1]).ToString();
@@ -303,7 +301,7 @@ namespace MilaNor
                 {
                     row.Cells[6].Value = writeBuffer[row.Cells[0].Value.ToString()];
 
-                    table.Rows[row.Index].DefaultCellStyle.BackColor = Color.LightSkyBlue;
+                    row.DefaultCellStyle.BackColor = Color.LightSkyBlue;
                 }
                 // This is called once per row, and each call walks every row, so the cost grows
                 // with the square of the row count.
@@ -351,7 +349,7 @@ namespace MilaNor
                 {
                     if (CombineBytesToInt(reply[0], reply[1]) > 9999)
                     {
-                        row.Cells[6].Value = ((int)(CombineBytesToInt(reply[0], reply[1]) - Math.Pow(2, 16))).ToString();
+                        row.Cells[6].Value = (CombineBytesToInt(reply[0], reply[1]) - 65536).ToString();
                     }
                     else
                         row.Cells[6].Value = CombineBytesToInt(reply[0], reply[1]).ToString();

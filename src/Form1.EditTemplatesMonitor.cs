@@ -172,7 +172,7 @@ namespace MilaNor
                 // Keys starting with "U" are monitor readings, not settable parameters, so they
                 // are left out of the template.
                 if (!code.StartsWith("U"))
-                    sw.WriteLine(string.Concat(new string[] { code, ": ", this.loadedValues[code] }));
+                    sw.WriteLine(code + ": " + loadedValues[code]);
             }
             // The writer is closed here, so the caller's StreamWriter cannot be used after this
             // call.

@@ -385,7 +385,7 @@ namespace MilaNor
             // Register 0x16 holds the current alarm number. Any number without a case here maps to
             // "E-000", which has no case in ReasonAndSolution, so the reason and solution texts
             // are left as they were.
-            switch (Convert.ToInt32((SingleReadReceived(ReadMonitor(station, 0x03, 0x07, 0x16, 0, 1)))[1]))
+            switch (SingleReadReceived(ReadMonitor(station, 0x03, 0x07, 0x16, 0, 1))[1])
             {
                 case 1:  return "E-001";
                 case 2:  return "E-002";
@@ -574,8 +574,7 @@ namespace MilaNor
             // A fixed four-byte frame is sent, and any reply longer than four bytes counts as a
             // live connection. A null reply after an exception, or a short reply, counts as lost.
             byte[] response = CheckConnection(0x01, 0x11, 0xc0, 0x2c);
-            if (response != null && response.Length > 4) return true;
-            return false;
+            return response != null && response.Length > 4;
         }
 
         /* method for sending frame by serial port */
