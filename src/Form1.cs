@@ -298,11 +298,7 @@ namespace MilaNor
                 byte[] sentFrame = GenerateFullFrame(slaveAddress, functionCode, addressHigh, addressLow, dataHigh, dataLow);
                 serialPort.Write(sentFrame, 0, sentFrame.Length);
                 System.Threading.Thread.Sleep(20);
-                // A whole reply is 5 bytes plus 2 a register for a read (0x03) and the 8-byte echo
-                // for a write. What has not arrived yet, as a longer reply at a low baud rate, is
-                // awaited for up to 500 ms more, so none of it is left to shift the next reply.
-                for (int waited = 0; waited < 500 && serialPort.BytesToRead < (functionCode == 0x03 ? 5 + 2 * dataLow : 8); waited += 10)
-                    System.Threading.Thread.Sleep(10);
+                AwaitRestOfReply(functionCode, dataLow);
                 // The buffer is sized from BytesToRead before the threshold check. More bytes can
                 // arrive between the two reads, but only the number counted first is copied.
                 byte[] receivedData = new byte[serialPort.BytesToRead];
@@ -337,9 +333,7 @@ namespace MilaNor
                 byte[] sentFrame = GenerateFullFrame(slaveAddress, functionCode, addressHigh, addressLow, dataHigh, dataLow);
                 serialPort.Write(sentFrame, 0, sentFrame.Length);
                 System.Threading.Thread.Sleep(50);
-                // The rest of a reply that has not arrived yet is awaited as in ReadFromDriver.
-                for (int waited = 0; waited < 500 && serialPort.BytesToRead < (functionCode == 0x03 ? 5 + 2 * dataLow : 8); waited += 10)
-                    System.Threading.Thread.Sleep(10);
+                AwaitRestOfReply(functionCode, dataLow);
                 byte[] receivedData = new byte[serialPort.BytesToRead];
                 if (serialPort.BytesToRead >= 5)
                 {
@@ -356,6 +350,17 @@ namespace MilaNor
         }
 
 
+
+        /// <summary>
+        /// A whole reply is 5 bytes plus 2 a register for a read (0x03) and the 8-byte echo for a
+        /// write. What has not arrived yet, as a longer reply at a low baud rate, is awaited for up
+        /// to 500 ms more, so none of it is left to shift the next reply.
+        /// </summary>
+        private void AwaitRestOfReply(byte functionCode, byte dataLow)
+        {
+            for (int waited = 0; waited < 500 && serialPort.BytesToRead < (functionCode == 0x03 ? 5 + 2 * dataLow : 8); waited += 10)
+                System.Threading.Thread.Sleep(10);
+        }
 
         /// <summary>
         /// this function returns a 2-byte modbus address corresponding to each parameter code
